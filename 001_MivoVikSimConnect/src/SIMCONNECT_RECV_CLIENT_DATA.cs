@@ -1,0 +1,12 @@
+namespace MivoVik.SimConnect
+{
+    /// <summary>
+    /// Has the same fields as the base.
+    /// </summary>
+    public class SIMCONNECT_RECV_CLIENT_DATA : SIMCONNECT_RECV_DATA_BASE
+    {
+        public SIMCONNECT_RECV_CLIENT_DATA()
+        {
+        }
+    }
+}

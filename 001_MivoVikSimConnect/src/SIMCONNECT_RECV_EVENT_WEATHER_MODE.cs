@@ -1,0 +1,12 @@
+namespace MivoVik.SimConnect
+{
+    /// <summary>
+    /// Has no fields beyond the event fields.
+    /// </summary>
+    public class SIMCONNECT_RECV_EVENT_WEATHER_MODE : SIMCONNECT_RECV_EVENT
+    {
+        public SIMCONNECT_RECV_EVENT_WEATHER_MODE()
+        {
+        }
+    }
+}
