@@ -1,7 +1,4 @@
 using FlightSimTest;
-using FlightSimTest.Forms.Console;
-using FlightSimTest.Forms.WriteTest;
-using HZH_Controls.Forms;
 using Newtonsoft.Json;
 using System;
 using System.IO;

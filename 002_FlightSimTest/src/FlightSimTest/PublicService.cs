@@ -1,8 +1,4 @@
-using Config;
-using FlightSimTest.Common;
-using FlightSimTest.LOFC2_DLL;
 using FSMonitorLibrary;
-using HZH_Controls.Forms;
 using Microsoft.Win32;
 using Newtonsoft.Json;
 using System;

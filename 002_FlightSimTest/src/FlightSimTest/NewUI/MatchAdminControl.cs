@@ -1,6 +1,5 @@
 using HZH_Controls;
 using HZH_Controls.Controls;
-using HZH_Controls.Forms;
 using Newtonsoft.Json;
 using System;
 using System.ComponentModel;

@@ -1235,7 +1235,7 @@ namespace FlightSimTest.NewUI
         private FlightSim.Scoring.ScoringVOR deVOR = null;
         private System.Windows.Forms.DataGridView row;
 
-        private FSMonitorLibrary.FSMonitor _monitor = Communal.PublicService.MonitorInstance;
+        private FSMonitorLibrary.FSMonitor _monitor = PublicService.MonitorInstance;
         private int form_height = 0;
         private System.DateTime startTime;
         private bool flag_upload = false;

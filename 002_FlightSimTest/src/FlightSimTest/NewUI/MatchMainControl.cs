@@ -7,22 +7,15 @@ using System.IO;
 using System.Net.Mime;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using HZH_Controls.Forms;
 using FlightSim.Scoring;
-using FlightSimTest.Communal;
 using FlightSimTest.NewUI;
 using FSMonitorLibrary.Data;
 using FSMonitorLibrary.Recorders;
 using FSMonitorLibrary.Utils;
 using System.Runtime.InteropServices;
-using AutoUpdaterDotNET;
-using AirLines.Communal;
-using AirLines.FlightSimTest.Dispatcher;
-using Common;
 using FlightSim.FlightSimTest.UI;
 using System.Diagnostics.Eventing.Reader;
 using System.Runtime.Serialization.Json;
-using FlightSim.Scoring.Manager;
 
 
 
@@ -147,10 +140,10 @@ namespace FlightSimTest.NewUI
                     PublicService.Instance.ResettingReportId();
                     MatchStartMonitorRequest request = new MatchStartMonitorRequest()
                     {
-                        appid = Communal.PublicService.appid,
+                        appid = PublicService.appid,
                         item_id = _parm[2],
                         userID = _parm[0].ToString(),
-                        tei_id = Communal.PublicService.tei_id,
+                        tei_id = PublicService.tei_id,
                         report_id = APIService.Instance.report_id,
                         wind_speed = env.WindVelocity.ToString(),
                         wind_direction = env.WindDirection.ToString(),
@@ -290,7 +283,7 @@ namespace FlightSimTest.NewUI
                     // UpLoadScore posts this placeholder, with an empty score and iscrash "1",
                     // until the monitor branch of bt_Exit_Click or show_dataAnalysisILS/VOR
                     // replaces upload_Item.
-                    jsonRequest.Add("appid", Communal.PublicService.appid);
+                    jsonRequest.Add("appid", PublicService.appid);
                     jsonRequest.Add("userID", _parm[0]);
                     jsonRequest.Add("report_id", APIService.Instance.report_id);
                     jsonRequest.Add("tei_id", PublicService.tei_id);
@@ -1269,8 +1262,8 @@ namespace FlightSimTest.NewUI
                 {
                     MarkFinishRequest request = new MarkFinishRequest()
                     {
-                        appid = Communal.PublicService.appid,
-                        tei_id = Communal.PublicService.tei_id,
+                        appid = PublicService.appid,
+                        tei_id = PublicService.tei_id,
                         item_id = _parm[2],
                         teit_id = PublicService.teit_id,
                     };

@@ -1,7 +1,6 @@
 using FlightSim.Properties;
 using FlightSimTest;
 using HZH_Controls;
-using HZH_Controls.Forms;
 using Newtonsoft.Json;
 using System;
 using System.Windows.Forms;
