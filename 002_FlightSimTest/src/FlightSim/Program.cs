@@ -56,6 +56,9 @@ namespace FlightSim
             {
                 case "SubjectSelectionControl": return new SubjectSelectionControl(parm);
                 case "WriteAnswerControl": return new WriteAnswerControl(parm);
+                case "MatchLogin": return new MatchMainControl(parm);
+                case "MilitaryMatchMainControl": return new MilitaryMatchMainControl(parm);
+                case "FYXMainControl": return new FYXMainControl(parm);
                 case "returncontrol": return new MatchLogin();
             }
             return null;

@@ -208,7 +208,7 @@ namespace FlightSimTest
         /// One shared buffer serves every lookup, so getGameInfo is not safe to call from two
         /// threads at once.
         /// </summary>
-        static StringBuilder lpReturned = new StringBuilder();
+        static StringBuilder lpReturned = new StringBuilder(255);
         /// <summary>
         /// The INI path is fixed to the application folder, not to the current working directory.
         /// </summary>

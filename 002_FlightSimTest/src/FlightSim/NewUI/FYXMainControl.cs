@@ -152,7 +152,7 @@ namespace FlightSim.NewUI
         }
         private void bt_End_BtnClick(object sender, EventArgs e)
         {
-            string filePath = "D:\\MySimulate\\fly_score\\fly_score.json";
+            string filePath = "D:/MySimulate/fly_score/fly_score.json";
             // Each branch below must add time_spent, remark, iscrash and subscore exactly once.
             // Dictionary.Add throws on a duplicate key, and the catch would then skip the upload.
             Dictionary<string, object> upLoad = new Dictionary<string, object>

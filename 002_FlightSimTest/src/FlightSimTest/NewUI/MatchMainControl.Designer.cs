@@ -1219,7 +1219,7 @@ namespace FlightSimTest.NewUI
         private System.Drawing.Color customColor = System.Drawing.Color.FromArgb(59, 130, 246);
         private bool trainflag = false;
         private string P3DName = "Prepar3D";
-        private string recordPath = System.Windows.Forms.Application.StartupPath + "\\record\\";
+        private string recordPath = System.Windows.Forms.Application.StartupPath + "/record/";
         private bool flag_Draw = false;
         public bool simStarted = false;
         private bool flag_Crash = false;

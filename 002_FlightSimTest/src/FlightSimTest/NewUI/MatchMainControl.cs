@@ -9,6 +9,7 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using FlightSim.Scoring;
 using FlightSimTest.NewUI;
+using FSMonitorLibrary;
 using FSMonitorLibrary.Data;
 using FSMonitorLibrary.Recorders;
 using FSMonitorLibrary.Utils;
@@ -694,7 +695,7 @@ namespace FlightSimTest.NewUI
         {
             // The file name has minute precision, so two captures within one minute use the same
             // name.
-            string path = recordPath + _parm[1] + "\\";
+            string path = recordPath + _parm[1] + "/";
             string filename = _parm[1] + System.DateTime.Now.ToString("_yyyyMMddHHmm") + ".png";
             Bitmap pic;
             Graphics graph;
@@ -716,7 +717,7 @@ namespace FlightSimTest.NewUI
 
         public void dataSourceSave()
         {
-            string path = recordPath + _parm[1] + "\\";
+            string path = recordPath + _parm[1] + "/";
             Directory.CreateDirectory(path);//文件不存在就创建
             // This uses the same minute precision as the screenshot. FileMode.Create truncates an
             // existing file of that name.
@@ -765,7 +766,7 @@ namespace FlightSimTest.NewUI
         {
             try
             {
-                string path = recordPath + _parm[1] + "\\";
+                string path = recordPath + _parm[1] + "/";
                 // The screenshot is taken before the monitor results are bound to the grid, so it
                 // shows the screen as it stood during the round.
                 CopyFromScreen();
