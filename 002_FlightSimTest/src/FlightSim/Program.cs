@@ -77,10 +77,10 @@ namespace FlightSim
             }
         }
 
-        protected override void OnFormClosed(FormClosedEventArgs e)
+        protected override void Dispose(bool disposing)
         {
             PublicService.Instance.ControlChangeEvent -= ControlChange;
-            base.OnFormClosed(e);
+            base.Dispose(disposing);
         }
     }
 }
