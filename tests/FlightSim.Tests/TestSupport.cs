@@ -123,7 +123,8 @@ namespace FlightSim.Tests
         {
             current?.Stop();
             current = new ContestService.ContestServer(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "seed.json"));
-            current.Start("http://127.0.0.1:18080/");
+            // The service listens where GameInfo.ini points the program.
+            current.Start(new Uri(APIService.getGameInfo("NetConfig", "urlmatchlogin")).GetLeftPart(UriPartial.Authority) + "/");
             return current;
         }
 
