@@ -1,6 +1,7 @@
 using FlightSim.NewUI;
 using FlightSimTest;
 using FlightSimTest.NewUI;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -33,6 +34,40 @@ namespace FlightSim.Tests
                 Assert.Equal("10001", parm[0]);
                 Assert.Equal("1001", parm[8]);
                 Assert.Empty(boxes.Texts);
+            }
+        }
+
+        [Fact]
+        public void LoginIsRefusedWithTheReason()
+        {
+            Service.Fresh();
+            using (MainForm form = Service.OpenProgram())
+            using (Boxes boxes = new Boxes())
+            {
+                Assert.Null(Login(form, boxes, "zhangsan", ""));
+                Assert.Equal("请输入账号密码！", boxes.Last);
+                Assert.Null(Login(form, boxes, "zhangsan", "wrong"));
+                Assert.Equal("密码错误", boxes.Last);
+                Assert.Null(Login(form, boxes, "nobody", "pass123"));
+                Assert.Equal(3, boxes.Texts.Count);
+                Assert.IsType<MatchLogin>(form.CurrentControl);
+            }
+        }
+
+        [Fact]
+        public void MainWindowTurnsKeysIntoScreensAndReturnsToLogin()
+        {
+            Service.Fresh();
+            using (MainForm form = Service.OpenProgram())
+            using (Boxes boxes = new Boxes())
+            {
+                string[] parm = { "10001", "zhangsan", "82", "风云行动", "1001", "模拟飞行锦标赛（本地测试）" };
+                PublicService.Instance.ControlChangeMethod(parm, "FYXMainControl");
+                Assert.IsType<FYXMainControl>(form.CurrentControl);
+                Assert.Same(form.CurrentControl, Assert.Single(form.Controls.Cast<Control>()));
+                PublicService.Instance.ControlChangeMethod(parm, "returncontrol");
+                Assert.IsType<MatchLogin>(form.CurrentControl);
+                Assert.Single(form.Controls.Cast<Control>());
             }
         }
     }
