@@ -435,6 +435,9 @@ namespace FlightSim.NewUI
                     }
 
                 }
+                // Forfeit is offered only while fewer than two results exist and the server has
+                // not marked the round finished.
+                lklab_giveup.Visible = !((response.data != null && response.data.Count > 1) || response.isfinish == 1);
             }
             catch (Exception)
             {
