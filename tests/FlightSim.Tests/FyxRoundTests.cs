@@ -40,32 +40,6 @@ namespace FlightSim.Tests
             return sim;
         }
 
-        /// <summary>
-        /// Runs action answering Yes to its Yes/No box: under Mono the box's Yes button carries no
-        /// DialogResult, so Boxes answers such a box with OK.
-        /// </summary>
-        static void AnswerYes(Action action)
-        {
-            using (Timer timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    try
-                    {
-                        foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                        {
-                            if (Ui.Get<MessageBoxButtons>(box, "msgbox_buttons") == MessageBoxButtons.YesNo) box.DialogResult = DialogResult.Yes;
-                        }
-                    }
-                    catch (Exception)
-                    {
-                    }
-                };
-                timer.Start();
-                action();
-            }
-        }
-
         static void Stop(Process sim)
         {
             if (!sim.HasExited)
@@ -178,8 +152,8 @@ namespace FlightSim.Tests
                 FYXMainControl fyx = OpenFyx(server, form, boxes);
                 LinkLabel giveUp = Ui.Get<LinkLabel>(fyx, "lklab_giveup");
                 Assert.True(giveUp.Visible);
-                AnswerYes(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(giveUp, new object[] { new LinkLabelLinkClickedEventArgs(giveUp.Links[0]) }));
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(giveUp, new object[] { new LinkLabelLinkClickedEventArgs(giveUp.Links[0]) });
                 Assert.False(giveUp.Visible);
                 lock (server.Sync) Assert.Contains("2001/82", server.GiveUps);
                 Ui.Click(fyx, "bt_Return");

@@ -29,7 +29,8 @@ namespace FlightSim.Tests
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
                     {
                         Texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                        bool yesNo = box.Controls.OfType<Button>().Any(b => b.DialogResult == DialogResult.Yes);
+                        MessageBoxButtons buttons = Ui.Get<MessageBoxButtons>(box, "msgbox_buttons");
+                        bool yesNo = buttons == MessageBoxButtons.YesNo || buttons == MessageBoxButtons.YesNoCancel;
                         box.DialogResult = yesNo ? (AnswerYes ? DialogResult.Yes : DialogResult.No) : DialogResult.OK;
                     }
                 }
