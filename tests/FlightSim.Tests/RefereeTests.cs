@@ -12,44 +12,6 @@ using Xunit;
 
 namespace FlightSim.Tests
 {
-    /// <summary>
-    /// Boxes, answering Yes/No boxes by the buttons they were made with: under Mono their Yes
-    /// button has no DialogResult, so Boxes answers them OK, which is not Yes.
-    /// </summary>
-    public sealed class Answers : IDisposable
-    {
-        public readonly List<string> Texts = new List<string>();
-        public bool AnswerYes = true;
-        private readonly Timer timer = new Timer { Interval = 300 };
-
-        public Answers()
-        {
-            timer.Tick += (s, e) =>
-            {
-                try
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        Texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                        bool yesNo = (MessageBoxButtons)box.GetType().GetField("msgbox_buttons", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box) == MessageBoxButtons.YesNo;
-                        box.DialogResult = yesNo ? (AnswerYes ? DialogResult.Yes : DialogResult.No) : DialogResult.OK;
-                    }
-                }
-                catch (Exception)
-                {
-                }
-            };
-            timer.Start();
-        }
-
-        public string Last => Texts.LastOrDefault();
-
-        public void Dispose()
-        {
-            timer.Dispose();
-        }
-    }
-
     /// <summary>The referee: login from the FYX round screen and the changes to the contestant's results (issue 12).</summary>
     public class RefereeTests : ProgramTest
     {
@@ -90,7 +52,7 @@ namespace FlightSim.Tests
         /// zhangsan (tei 2001, quiz done) with the given FYX rounds at the service, on his FYX round
         /// screen; 裁判员登录 opens the referee login, on which act runs.
         /// </summary>
-        private ContestServer Referee(Action<ContestServer, FYXMainControl, Answers, MatchAdminLoginForm> act, params Round[] rounds)
+        private ContestServer Referee(Action<ContestServer, FYXMainControl, Boxes, MatchAdminLoginForm> act, params Round[] rounds)
         {
             ContestServer server = Service.Fresh();
             lock (server.Sync)
@@ -107,7 +69,7 @@ namespace FlightSim.Tests
                 }
             }
             using (MainForm form = Service.OpenProgram())
-            using (Answers boxes = new Answers())
+            using (Boxes boxes = new Boxes())
             {
                 try
                 {
