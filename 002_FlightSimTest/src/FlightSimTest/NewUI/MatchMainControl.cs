@@ -711,7 +711,7 @@ namespace FlightSimTest.NewUI
 
             pic = new Bitmap(this.Width, this.Height);
             graph = Graphics.FromImage(pic);
-            graph.CopyFromScreen(this.Left, this.Top, 0, 0, new Size(this.Width, this.Height));
+            graph.CopyFromScreen(PointToScreen(Point.Empty), Point.Empty, new Size(this.Width, this.Height));
             pic.Save(path + filename);
         }
 
