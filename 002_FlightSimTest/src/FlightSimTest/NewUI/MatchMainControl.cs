@@ -340,6 +340,7 @@ namespace FlightSimTest.NewUI
             crt_VerSpeed.Series["Series_VerSpeed"].Points.Clear();
             crt_angle.Series["Series_pitch"].Points.Clear();
             crt_angle.Series["Series_bank"].Points.Clear();
+            list_dataSave.Clear();
 
             // Headers are set by column name, and a column that is absent is skipped.
             dgv_score.DataSource = null;
