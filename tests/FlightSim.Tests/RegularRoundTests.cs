@@ -150,23 +150,29 @@ namespace FlightSim.Tests
         }
 
         [Fact]
-        public void CrashedTrackUploadsACrash()
+        public void SecondRoundOnACrashingTrackUploadsACrashAndKeepsOnlyItsOwnTrack()
         {
             ContestServer server = Service.Fresh();
             using (MainForm form = Service.OpenProgram())
             using (Boxes boxes = new Boxes())
-            using (new Simulator(Track(4).Concat(new[] { Sample(0, true) }).ToArray()))
+            using (new Simulator(Track(7).Concat(new[] { Sample(0, true) }).ToArray()))
             {
                 MatchMainControl round = OpenRound(form, boxes, server);
                 Ui.Click(round, "bt_Start");
-                Ui.Pump(4500);
+                Ui.Pump(2200);
                 Ui.Click(round, "bt_End");
-                Assert.Equal(new[] { "上传成功" }, boxes.Texts);
+                Ui.Click(round, "bt_Start");
+                Ui.Pump(5000);
+                Ui.Click(round, "bt_End");
+                Assert.Equal(new[] { "上传成功", "上传成功" }, boxes.Texts);
                 lock (server.Sync)
                 {
-                    Assert.Equal(1, server.Rounds.Single().iscrash);
+                    Assert.Equal(new[] { 0, 1 }, server.Rounds.Select(r => r.iscrash));
+                    Assert.Equal("成绩1：" + server.Rounds[0].time, Text(round, "labExam1"));
                 }
-                Assert.Equal("成绩1：坠机", Text(round, "labExam1"));
+                Assert.Equal("成绩2：坠机", Text(round, "labExam2"));
+                string track = Directory.GetFiles(Path.Combine(Simulator.Record, "zhangsan"), "zhangsan_*.fltd").OrderBy(f => f).Last();
+                Assert.Equal(Ui.Get<Chart>(round, "crt_alt").Series["Series_Alt"].Points.Count + 3, File.ReadAllLines(track).Length);
             }
         }
 
