@@ -39,7 +39,7 @@ namespace FlightSim.Tests
             public static readonly string Record = Path.Combine(Application.StartupPath, "record");
 
             private readonly Process process;
-            private readonly string dir = Path.Combine(Path.GetTempPath(), "i9_track_" + Guid.NewGuid().ToString("N"));
+            private readonly string dir = Path.Combine(Path.GetTempPath(), "p3d_track_" + Guid.NewGuid().ToString("N"));
 
             public Simulator(params string[] samples)
             {
