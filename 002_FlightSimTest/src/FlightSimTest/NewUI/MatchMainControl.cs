@@ -340,6 +340,7 @@ namespace FlightSimTest.NewUI
             crt_VerSpeed.Series["Series_VerSpeed"].Points.Clear();
             crt_angle.Series["Series_pitch"].Points.Clear();
             crt_angle.Series["Series_bank"].Points.Clear();
+            list_dataSave.Clear();
 
             // Headers are set by column name, and a column that is absent is skipped.
             dgv_score.DataSource = null;
@@ -711,7 +712,7 @@ namespace FlightSimTest.NewUI
 
             pic = new Bitmap(this.Width, this.Height);
             graph = Graphics.FromImage(pic);
-            graph.CopyFromScreen(this.Left, this.Top, 0, 0, new Size(this.Width, this.Height));
+            graph.CopyFromScreen(PointToScreen(Point.Empty), Point.Empty, new Size(this.Width, this.Height));
             pic.Save(path + filename);
         }
 
