@@ -11,8 +11,10 @@ fi
 dotnet build FlightSim.sln -c Release -nologo -v q || exit 1
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 out=$(mktemp)
+# Output goes to a file, not a pipe: a simulator stand-in left running by a failed test keeps no pipe open.
 xvfb-run -a -s "-screen 0 1280x1024x24" mono "$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe" \
-    tests/FlightSim.Tests/bin/Release/net48/FlightSim.Tests.dll -noshadow 2>&1 | tee "$out"
+    tests/FlightSim.Tests/bin/Release/net48/FlightSim.Tests.dll -noshadow > "$out" 2>&1
+cat "$out"
 summary=$(grep -a "Total: " "$out" | tail -1)
 rm -f "$out"
 total=$(echo "$summary" | sed -n 's/.*Total: \([0-9]*\).*/\1/p')

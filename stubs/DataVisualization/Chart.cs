@@ -215,7 +215,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
             var v = values.ToList();
             lo = !double.IsNaN(Minimum) ? Minimum : v.Count > 0 ? v.Min() : 0;
             hi = !double.IsNaN(Maximum) ? Maximum : v.Count > 0 ? v.Max() : lo + 1;
-            if (hi <= lo) hi = lo + 1;
+            if (hi <= lo) { lo -= 1; hi = lo + 2; }
         }
     }
 

@@ -42,11 +42,7 @@ namespace FlightSim.Tests
 
         static void Stop(Process sim)
         {
-            if (!sim.HasExited)
-            {
-                sim.Kill();
-                sim.WaitForExit();
-            }
+            Ui.Kill(sim);
             if (Directory.Exists("D:/MySimulate")) Directory.Delete("D:/MySimulate", true);
             if (Directory.Exists("D:") && !Directory.EnumerateFileSystemEntries("D:").Any()) Directory.Delete("D:");
         }
@@ -115,8 +111,7 @@ namespace FlightSim.Tests
                     Ui.Click(fyx, "bt_Start");
                     if (file != "crash")
                     {
-                        sim.Kill();
-                        sim.WaitForExit();
+                        Ui.Kill(sim);
                         File.Delete(ScoreFile);
                     }
                     if (file == "stale")

@@ -54,8 +54,7 @@ namespace FlightSim.Tests
 
             public void Dispose()
             {
-                process.Kill();
-                process.WaitForExit();
+                Ui.Kill(process);
                 process.Dispose();
                 Directory.Delete(dir, true);
                 File.Delete(Path.Combine(Path.GetTempPath(), "p3d_feed.txt"));
@@ -200,43 +199,20 @@ namespace FlightSim.Tests
         {
             ContestServer server = Service.Fresh();
             using (MainForm form = Service.OpenProgram())
+            using (Boxes boxes = new Boxes())
             {
-                Boxes boxes = new Boxes();
                 MatchMainControl round = OpenRound(form, boxes, server);
-                boxes.Dispose();
                 Assert.Empty(boxes.Texts);
                 LinkLabel giveUp = Ui.Get<LinkLabel>(round, "lklab_giveup");
-                Assert.Equal(new[] { "是否放弃本轮比赛？" }, AnswerYes(() => typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(giveUp, new object[] { new LinkLabelLinkClickedEventArgs(giveUp.Links[0]) })));
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(giveUp, new object[] { new LinkLabelLinkClickedEventArgs(giveUp.Links[0]) });
+                Assert.Equal(new[] { "是否放弃本轮比赛？" }, boxes.Texts);
                 lock (server.Sync)
                 {
                     Assert.Contains("2001/7", server.GiveUps);
                 }
                 Assert.False(giveUp.Visible);
             }
-        }
-
-        /// <summary>
-        /// Runs the action answering Yes to its message boxes and returns their texts. Mono's Yes/No
-        /// box gives its Yes button no DialogResult, so Boxes would answer it with OK (= not Yes).
-        /// </summary>
-        private static List<string> AnswerYes(Action action)
-        {
-            var texts = new List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 300 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
-                    {
-                        texts.Add(Ui.Get<string>(box, "msgbox_text"));
-                        box.DialogResult = DialogResult.Yes;
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return texts;
         }
     }
 }

@@ -69,6 +69,16 @@ namespace FlightSim.Tests
             Click(Get<Control>(owner, field));
         }
 
+        [System.Runtime.InteropServices.DllImport("libc")]
+        private static extern int kill(int pid, int signal);
+
+        /// <summary>Stops a simulator stand-in for sure (Mono's Process.Kill was seen to leave one running).</summary>
+        public static void Kill(System.Diagnostics.Process process)
+        {
+            kill(process.Id, 9);
+            process.WaitForExit();
+        }
+
         /// <summary>Lets pending timers and messages run for the given time.</summary>
         public static void Pump(int milliseconds)
         {
