@@ -425,6 +425,7 @@ namespace FlightSim.NewUI
                         ShowScoreTag();
                         btnGetAnswerScore.Visible = false;
                         isAnswered = true;
+                        btnConfirmSubject.BtnText = "确定参赛科目";
                     }
                     else
                     {
