@@ -176,6 +176,7 @@ namespace FlightSim.NewUI
                     // MatchStartMonitor blocks the Return button until End or ConFailed changes
                     // the status.
                     PublicService.programStatus = ProgramStatus.MatchStartMonitor;
+                    key.OnKeyDownEvent += hook_KeyDown;
                     // Refreshes both attempt labels, and it may hide the forfeit link.
                     ShowExamScore();
                 }
@@ -355,8 +356,7 @@ namespace FlightSim.NewUI
             // With ExamEndMonitor set, Return may proceed, because Return refuses only while
             // MatchStartMonitor is set.
             PublicService.programStatus = ProgramStatus.ExamEndMonitor;
-            // Removing a handler that was never attached is a no-op for a C# event, so this line
-            // is harmless on every path.
+            // The keyboard check attached at Start ends with the attempt.
             key.OnKeyDownEvent -= hook_KeyDown;
 
         }
