@@ -480,6 +480,8 @@ namespace FlightSim.NewUI
             // Setting none rather than an end status lets Return work before End is pressed. The
             // log must still be saved and End pressed to get a score.
             PublicService.programStatus = ProgramStatus.none;
+            // Start greyed Return: it is enabled again on the screen's thread (this one is the adapter's).
+            BeginInvoke((Action)(() => { bt_Return.FillColor = customColor; bt_Return.Enabled = true; }));
             MessageBox.Show("与模拟器断开，监测会话结束，请保存摘要文件到 D:/ log.log 后，点击“监测结束”。", "提示");
         }
 
