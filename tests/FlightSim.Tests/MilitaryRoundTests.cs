@@ -34,13 +34,13 @@ namespace FlightSim.Tests
         static readonly string[] Completed = new[] { "100 start", "125 takeoff", "200 trigger D #1", "220 trigger D #2" }.Concat(Points).Concat(new[] { "365 landing" }).ToArray();
 
         /// <summary>zhangsan (quiz done) logs in, picks the subject, confirms and starts the round.</summary>
-        static MilitaryMatchMainControl StartRound(ContestServer server, MainForm form, Boxes boxes, string item)
+        MilitaryMatchMainControl StartRound(ContestServer server, MainForm form, Boxes boxes, string item)
         {
             lock (server.Sync) server.QuizScores["2001"] = 75;
             SubjectSelectionControl subjects = LoginTests.Login(form, boxes, "zhangsan", "pass123");
             Ui.Get<UCCombox>(subjects, "cbb_ItemID").SelectedValue = item;
             Ui.Click(subjects, "btnConfirmSubject");
-            MilitaryMatchMainControl round = Assert.IsType<MilitaryMatchMainControl>(form.CurrentControl);
+            round = Assert.IsType<MilitaryMatchMainControl>(form.CurrentControl);
             Ui.Click(round, "bt_Start");
             return round;
         }
@@ -52,8 +52,15 @@ namespace FlightSim.Tests
             StreamWriter writer = new StreamWriter(game.GetStream()) { AutoFlush = true };
             foreach (string row in Telemetry) writer.WriteLine(row);
             string socketFile = Ui.Get<LOFC2_DLL.lofcAdapter>(round, "LA").getSocketFile();
-            for (int i = 0; i < 100 && File.ReadAllLines(socketFile).Length < Telemetry.Length; i++) Ui.Pump(50);
+            for (int i = 0; i < 100 && RowsRecorded(socketFile) < Telemetry.Length; i++) Ui.Pump(50);
             return game;
+        }
+
+        /// <summary>Reads the socket file letting the adapter go on writing (a plain read would block its appends).</summary>
+        static int RowsRecorded(string socketFile)
+        {
+            using (StreamReader reader = new StreamReader(new FileStream(socketFile, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                return reader.ReadToEnd().Split('\n').Length - 1;
         }
 
         /// <summary>
@@ -85,8 +92,12 @@ namespace FlightSim.Tests
             return Ui.Get<ListView>(round, "scoreList").Items.Cast<ListViewItem>().Select(i => i.Text + "=" + i.SubItems[1].Text).ToArray();
         }
 
+        /// <summary>The round a test started: a test that fails midway leaves its recording running.</summary>
+        MilitaryMatchMainControl round;
+
         public void Dispose()
         {
+            if (round != null) Ui.Get<LOFC2_DLL.lofcAdapter>(round, "LA").Stop();
             if (File.Exists(Log)) File.Delete(Log);
             if (Directory.Exists("D:") && !Directory.EnumerateFileSystemEntries("D:").Any()) Directory.Delete("D:");
             if (File.Exists("lofc2_socket.txt")) File.Delete("lofc2_socket.txt");
@@ -188,6 +199,23 @@ namespace FlightSim.Tests
                 Round result = Result(server, 33);
                 Assert.Equal(new object[] { "-1", 2, "违规操作" }, new object[] { result.score, result.iscrash, result.remark });
                 Assert.Equal("成绩1：违规", Ui.Get<Label>(round, "labExam1").Text);
+            }
+        }
+
+        [Fact]
+        public void GameDisconnectingMidRoundIsReportedAndReturnWorksAgain()
+        {
+            ContestServer server = Service.Fresh();
+            using (MainForm form = Service.OpenProgram())
+            using (Boxes boxes = new Boxes())
+            {
+                MilitaryMatchMainControl round = StartRound(server, form, boxes, "32");
+                Assert.False(Ui.Get<UCBtnExt>(round, "bt_Return").Enabled);
+                Stream(round).Close();
+                for (int i = 0; i < 50 && boxes.Texts.Count == 0; i++) Ui.Pump(100);
+                Assert.StartsWith("与模拟器断开，监测会话结束", boxes.Last);
+                Ui.Click(round, "bt_Return");
+                Assert.IsType<MatchLogin>(form.CurrentControl);
             }
         }
     }
