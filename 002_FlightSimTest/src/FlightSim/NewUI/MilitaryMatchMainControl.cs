@@ -176,6 +176,7 @@ namespace FlightSim.NewUI
                     // MatchStartMonitor blocks the Return button until End or ConFailed changes
                     // the status.
                     PublicService.programStatus = ProgramStatus.MatchStartMonitor;
+                    key.OnKeyDownEvent += hook_KeyDown;
                     // Refreshes both attempt labels, and it may hide the forfeit link.
                     ShowExamScore();
                 }
@@ -355,8 +356,7 @@ namespace FlightSim.NewUI
             // With ExamEndMonitor set, Return may proceed, because Return refuses only while
             // MatchStartMonitor is set.
             PublicService.programStatus = ProgramStatus.ExamEndMonitor;
-            // Removing a handler that was never attached is a no-op for a C# event, so this line
-            // is harmless on every path.
+            // The keyboard check attached at Start ends with the attempt.
             key.OnKeyDownEvent -= hook_KeyDown;
 
         }
@@ -480,6 +480,8 @@ namespace FlightSim.NewUI
             // Setting none rather than an end status lets Return work before End is pressed. The
             // log must still be saved and End pressed to get a score.
             PublicService.programStatus = ProgramStatus.none;
+            // Start greyed Return: it is enabled again on the screen's thread (this one is the adapter's).
+            BeginInvoke((Action)(() => { bt_Return.FillColor = customColor; bt_Return.Enabled = true; }));
             MessageBox.Show("与模拟器断开，监测会话结束，请保存摘要文件到 D:/ log.log 后，点击“监测结束”。", "提示");
         }
 
