@@ -172,12 +172,7 @@ namespace ContestService
             }
             try
             {
-                // APIService never closes its responses. Mono's client keeps the connection (two per host)
-                // busy until a response with a Content-Length is closed, but frees it once a chunked body
-                // has been read to its end: chunked and Connection: close keep many requests of one
-                // process from waiting for their timeout.
-                response.KeepAlive = false;
-                response.SendChunked = true;
+                response.ContentLength64 = bytes.Length;
                 response.ContentType = type;
                 response.OutputStream.Write(bytes, 0, bytes.Length);
                 response.Close();

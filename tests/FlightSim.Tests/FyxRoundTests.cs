@@ -93,10 +93,11 @@ namespace FlightSim.Tests
             }
         }
 
-        /// <summary>A crashed flight, a result file older than 600 s (written after the simulator closed), no result file.</summary>
+        /// <summary>A crashed flight, a result file older than 600 s (written after the simulator closed; also of a crash), no result file.</summary>
         [Theory]
         [InlineData("crash", 1, "坠机", "成绩1：坠机")]
         [InlineData("stale", 0, "成绩超时", "成绩1：未提交")]
+        [InlineData("stale crash", 0, "成绩超时", "成绩1：未提交")]
         [InlineData("missing", 2, "违规", "成绩1：违规")]
         public void EndReportsWhatTheResultFileHolds(string file, int iscrash, string flightTime, string label)
         {
@@ -114,9 +115,9 @@ namespace FlightSim.Tests
                         Ui.Kill(sim);
                         File.Delete(ScoreFile);
                     }
-                    if (file == "stale")
+                    if (file.StartsWith("stale"))
                     {
-                        File.WriteAllText(ScoreFile, "{\"crash\":0,\"fly_time\":90,\"punished_time\":0,\"time_stamp\":" + (DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 700) + "}");
+                        File.WriteAllText(ScoreFile, "{\"crash\":" + (file == "stale" ? 0 : 1) + ",\"fly_time\":90,\"punished_time\":0,\"time_stamp\":" + (DateTimeOffset.UtcNow.ToUnixTimeSeconds() - 700) + "}");
                     }
                     Ui.Click(fyx, "bt_End");
                     if (file == "missing") Assert.Contains("成绩读取错误！", boxes.Texts);
@@ -129,6 +130,37 @@ namespace FlightSim.Tests
                         Assert.Equal("", round.time);
                         Assert.Contains("\"actual_data\":\"" + flightTime + "\"", round.subscore);
                     }
+                }
+            }
+            finally
+            {
+                Stop(sim);
+            }
+        }
+
+        [Fact]
+        public void UnreadableResultKeepsTheRoundOpenUntilEndReadsIt()
+        {
+            ContestServer server = Service.Fresh();
+            Process sim = Simulator("0", "90");
+            try
+            {
+                using (MainForm form = Service.OpenProgram())
+                using (Boxes boxes = new Boxes())
+                {
+                    FYXMainControl fyx = OpenFyx(server, form, boxes);
+                    Ui.Click(fyx, "bt_Start");
+                    Ui.Kill(sim);
+                    string stamp = ",\"time_stamp\":" + DateTimeOffset.UtcNow.ToUnixTimeSeconds() + "}";
+                    File.WriteAllText(ScoreFile, "{\"crash\":0,\"fly_time\":\"90 s\"" + stamp);
+                    Ui.Click(fyx, "bt_End");
+                    Assert.Single(boxes.Texts);
+                    Assert.True(Ui.Get<UCBtnExt>(fyx, "bt_End").Enabled);
+                    lock (server.Sync) Assert.False(server.Results("2001", 82).Single().submitted);
+                    File.WriteAllText(ScoreFile, "{\"crash\":0,\"fly_time\":90" + stamp);
+                    Ui.Click(fyx, "bt_End");
+                    Assert.Equal("上传成功", boxes.Last);
+                    lock (server.Sync) Assert.True(server.Results("2001", 82).Single().submitted);
                 }
             }
             finally

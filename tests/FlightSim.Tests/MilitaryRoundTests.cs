@@ -1,5 +1,6 @@
 using ContestService;
 using FlightSim.NewUI;
+using FlightSimTest;
 using FlightSimTest.NewUI;
 using HZH_Controls.Controls;
 using System;
@@ -199,6 +200,44 @@ namespace FlightSim.Tests
                 Round result = Result(server, 33);
                 Assert.Equal(new object[] { "-1", 2, "违规操作" }, new object[] { result.score, result.iscrash, result.remark });
                 Assert.Equal("成绩1：违规", Ui.Get<Label>(round, "labExam1").Text);
+            }
+        }
+
+        [Fact]
+        public void UnreadableLogKeepsTheRoundOpenUntilEndReadsIt()
+        {
+            ContestServer server = Service.Fresh();
+            using (MainForm form = Service.OpenProgram())
+            using (Boxes boxes = new Boxes())
+            {
+                MilitaryMatchMainControl round = StartRound(server, form, boxes, "33");
+                using (Stream(round))
+                {
+                    WriteLog(Completed.Concat(new[] { "370 gear down" }).ToArray());
+                    Ui.Click(round, "bt_End");
+                    Assert.Equal(new[] { "读取log.log时出错，请检查。" }, boxes.Texts);
+                    Assert.True(Ui.Get<UCBtnExt>(round, "bt_End").Enabled);
+                    lock (server.Sync) Assert.False(server.Results("2001", 33).Single().submitted);
+                    WriteLog(Completed);
+                    Ui.Click(round, "bt_End");
+                }
+                Assert.Equal("225", Result(server, 33).score);
+            }
+        }
+
+        [Fact]
+        public void StartWithoutTheContestantsNameStartsNothing()
+        {
+            ContestServer server = Service.Fresh();
+            using (MainForm form = Service.OpenProgram())
+            using (Boxes boxes = new Boxes())
+            {
+                PublicService.Instance.ControlChangeMethod(new[] { "10001", "", "33", "基本编队" }, "MilitaryMatchMainControl");
+                round = Assert.IsType<MilitaryMatchMainControl>(form.CurrentControl);
+                Ui.Click(round, "bt_Start");
+                Assert.Equal(new[] { "请输入选手的姓名" }, boxes.Texts);
+                Assert.False(Ui.Get<UCBtnExt>(round, "bt_End").Enabled);
+                Assert.True(Ui.Get<UCBtnExt>(round, "bt_Start").Enabled);
             }
         }
 

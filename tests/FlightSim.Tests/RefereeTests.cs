@@ -137,7 +137,7 @@ namespace FlightSim.Tests
         }
 
         [Fact]
-        public void LoginRefusesEmptyPasswordEmptyAccountWrongPasswordAndContestants()
+        public void LoginRefusesEmptyPasswordEmptyAccountWrongPasswordContestantsAndTellsTheServiceIsDown()
         {
             var tries = new[] { ("caipan", ""), ("", "judge789"), ("caipan", "wrong"), ("zhangsan", "pass123") };
             var told = new List<string>();
@@ -150,10 +150,13 @@ namespace FlightSim.Tests
                     Ui.Click(login, "btn_login");
                     told.Add(boxes.Last);
                 }
+                s.Stop();
+                Ui.Click(login, "btn_login");
+                told.Add(boxes.Texts.Count == tries.Length + 1 ? boxes.Last : "(nothing)");
                 Assert.Empty(Application.OpenForms.OfType<MatchAdminOperatForm>());
                 login.Close();
             });
-            Assert.Equal(new[] { "密码不可为空", "用户名不可为空", "密码错误", "您不是本赛事的裁判" }, told);
+            Assert.Equal(new[] { "密码不可为空", "用户名不可为空", "密码错误", "您不是本赛事的裁判", "网络异常" }, told);
         }
 
         [Fact]

@@ -176,6 +176,36 @@ namespace FlightSim.Tests
         }
 
         [Fact]
+        public void FailureWhileEndingIsShownAndNothingIsUploaded()
+        {
+            ContestServer server = Service.Fresh();
+            using (MainForm form = Service.OpenProgram())
+            using (Boxes boxes = new Boxes())
+            using (new Simulator(Track(8)))
+            {
+                MatchMainControl round = OpenRound(form, boxes, server);
+                Ui.Click(round, "bt_Start");
+                Ui.Pump(1200);
+                // A file where the record folder goes: the screenshot cannot be saved.
+                File.WriteAllText(Simulator.Record, "");
+                try
+                {
+                    Ui.Click(round, "bt_End");
+                }
+                finally
+                {
+                    File.Delete(Simulator.Record);
+                }
+                Assert.Single(boxes.Texts);
+                Assert.NotEqual("上传成功", boxes.Last);
+                lock (server.Sync)
+                {
+                    Assert.False(server.Rounds.Single().submitted);
+                }
+            }
+        }
+
+        [Fact]
         public void ReturnIsRefusedWhileARoundRunsAndLeadsToLoginAfter()
         {
             ContestServer server = Service.Fresh();

@@ -239,13 +239,15 @@ namespace FlightSimTest
             request.ContentType = " application/json;charset=unicode";
             // Unlike HttpPost, this catches nothing, so a network error or an HTTP error status
             // throws to the caller.
-            HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-            Stream myResponseStream = response.GetResponseStream();
-            StreamReader myStreamReader = new StreamReader(myResponseStream, Encoding.UTF8);
-            string retString = myStreamReader.ReadToEnd();
-            myStreamReader.Close();
-            myResponseStream.Close();
-            return retString;
+            using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+            using (Stream myResponseStream = response.GetResponseStream())
+            using (StreamReader myStreamReader = new StreamReader(myResponseStream, Encoding.UTF8))
+            {
+                string retString = myStreamReader.ReadToEnd();
+                myStreamReader.Close();
+                myResponseStream.Close();
+                return retString;
+            }
         }
         /// <summary>
         /// 用POST 方式请求数据
@@ -269,9 +271,11 @@ namespace FlightSimTest
                     outStream.Write(buffer, 0, buffer.Length);
                     outStream.Close();
                 }
-                HttpWebResponse response = (HttpWebResponse)request.GetResponse();
-                StreamReader ResponseSR = new StreamReader(response.GetResponseStream(), Encoding.UTF8);
-                return ResponseSR.ReadToEnd().ToString();
+                using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
+                using (StreamReader ResponseSR = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
+                {
+                    return ResponseSR.ReadToEnd().ToString();
+                }
             }
             catch
             {

@@ -27,11 +27,12 @@ namespace FlightSimTest
         public static string GetPortName(string deviceId)
         {
             string keyPath = $@"SYSTEM\CurrentControlSet\Enum\{deviceId}\Device Parameters";
-            RegistryKey rk = Registry.LocalMachine.OpenSubKey(keyPath);
-
-            // Returns null when PortName is absent. OpenSubKey returns null for a missing key, and
-            // calling GetValue on that null throws.
-            return rk.GetValue("PortName")?.ToString();
+            using (RegistryKey rk = Registry.LocalMachine.OpenSubKey(keyPath))
+            {
+                // Returns null when the key or PortName is absent; OpenSubKey returns null for a
+                // missing key.
+                return rk?.GetValue("PortName")?.ToString();
+            }
         }
 
         public class SerialPortDes
@@ -62,8 +63,7 @@ namespace FlightSimTest
                         info.Caption = caption;
                         info.PortName = portName;
                         // The port name is looked up for every serial device, including ones that
-                        // are then left out. A lookup failure on any of them therefore empties the
-                        // whole result.
+                        // are then left out.
                         if (caption.Contains("USB-SERIAL"))
                         {
                             portList.Add(info);

@@ -145,9 +145,9 @@ namespace FlightSim.NewUI
                 PublicService.programStatus = ProgramStatus.MatchStartMonitor;
                 ShowExamScore();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                return;
+                MessageBox.Show(ex.Message);
             }
         }
         private void bt_End_BtnClick(object sender, EventArgs e)
@@ -210,10 +210,9 @@ namespace FlightSim.NewUI
                     long subTimestamp = currentTimestamp - foo.time_stamp;
 
 
-                    if (foo.crash==0)
+                    if (foo.crash==0 || subTimestamp > 600)
                     {
-                        // The age check runs only when crash is 0. A crashed result is reported as
-                        // a crash however old the file is.
+                        // A result older than 600 s, crashed or not, is reported as timed out.
                         if (subTimestamp > 600)
                         {
                             labExam1.Text = $"成绩1：成绩超时";
@@ -270,20 +269,22 @@ namespace FlightSim.NewUI
                         });
                     }
                     upLoad.Add("remark", "");
-                    // The simulator's crash value is sent unchanged, but every non-zero value gets
-                    // the same "坠机" sub-score above.
-                    upLoad.Add("iscrash", foo.crash);
+                    // The simulator's crash value of a current result is sent unchanged, but every
+                    // non-zero value gets the same "坠机" sub-score above.
+                    upLoad.Add("iscrash", subTimestamp > 600 ? 0 : foo.crash);
                     upLoad.Add("subscore", lsubscore);
                     upload_Item=JsonConvert.SerializeObject(upLoad,Formatting.None);
                     UpLoadScore();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // End stays enabled, as for an empty result file, so the round can be ended again.
+                MessageBox.Show(ex.Message);
+                return;
             }
 
-            // These steps run whether or not the upload succeeded, because exceptions above are
-            // swallowed.
+            // These steps run whether or not the upload succeeded.
             bt_End.FillColor = SystemColors.InactiveCaption;
             bt_End.Enabled = false;
             bt_Start.FillColor = customColor;

@@ -155,6 +155,7 @@ namespace FlightSim.NewUI
                 else
                 {
                     MessageBox.Show("请输入选手的姓名", "提示");
+                    return;
                 }
                 // Start returning false is taken to mean monitoring is already running, and the
                 // buttons are left as they are.
@@ -339,14 +340,15 @@ namespace FlightSim.NewUI
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                // End stays enabled, as for a missing log, so the attempt can be ended again.
+                MessageBox.Show(ex.Message, "提示");
+                return;
             }
 
-            // These resets run after every outcome that leaves the try normally or through the
-            // empty catch. That includes an exception thrown by a scoring routine, and it
-            // re-enables Start for the next attempt.
+            // These resets run after every outcome that leaves the try normally. They re-enable
+            // Start for the next attempt.
             bt_End.FillColor = SystemColors.InactiveCaption;
             bt_End.Enabled = false;
             bt_Start.FillColor = customColor;
@@ -652,14 +654,13 @@ namespace FlightSim.NewUI
             double totalTime;
             try
             {
-                // If Exec throws, only a message is shown. Nothing is uploaded and the screen is
-                // still reset by the caller.
+                // If Exec throws, nothing is uploaded; the caller shows the message and keeps End
+                // enabled.
                 ba.Exec();
             }
             catch (Exception)
             {
-                MessageBox.Show("读取log.log时出错，请检查。", "提示");
-                return;
+                throw new Exception("读取log.log时出错，请检查。");
             }
             totalTime = 0.0;
             totalTime = ba.TotalTime;
@@ -702,7 +703,7 @@ namespace FlightSim.NewUI
                 o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
                 o1_1.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
 
-                o1.Add(new JProperty("subscore", subscore));
+                o1.Add(new JProperty("subscore", o1_1));
                 upload_Item = o1.ToString(Formatting.None);
                 UpLoadScore();
             }
@@ -741,7 +742,7 @@ namespace FlightSim.NewUI
                         o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
                         o1_1.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
 
-                        o1.Add(new JProperty("subscore", subscore));
+                        o1.Add(new JProperty("subscore", o1_1));
                         upload_Item = o1.ToString(Formatting.None);
                         UpLoadScore();
                         return;
@@ -919,8 +920,7 @@ namespace FlightSim.NewUI
             }
             catch (Exception)
             {
-                MessageBox.Show("读取log.log时出错，请检查。", "提示");
-                return;
+                throw new Exception("读取log.log时出错，请检查。");
             }
             totalTime = 0.0;
             totalTime = ba.TotalTime;
@@ -981,7 +981,7 @@ namespace FlightSim.NewUI
                 o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
                 o1_1.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
 
-                o1.Add(new JProperty("subscore", subscore));
+                o1.Add(new JProperty("subscore", o1_1));
                 upload_Item = o1.ToString(Formatting.None);
                 UpLoadScore();
             }
@@ -1015,7 +1015,7 @@ namespace FlightSim.NewUI
                         o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
                         o1_1.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
 
-                        o1.Add(new JProperty("subscore", subscore));
+                        o1.Add(new JProperty("subscore", o1_1));
                         upload_Item = o1.ToString(Formatting.None);
                         UpLoadScore();
                         return;
@@ -1128,8 +1128,7 @@ namespace FlightSim.NewUI
             }
             catch (Exception)
             {
-                MessageBox.Show("读取log.log时出错，请检查。", "提示");
-                return;
+                throw new Exception("读取log.log时出错，请检查。");
             }
             totalTime = 0.0;
             totalTime = ba.TotalTime;
@@ -1168,7 +1167,7 @@ namespace FlightSim.NewUI
                 JArray o1_1 = new JArray();
                 o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
                 o1_1.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
-                o1.Add(new JProperty("subscore", subscore));
+                o1.Add(new JProperty("subscore", o1_1));
                 upload_Item = o1.ToString(Formatting.None);
                 UpLoadScore();
             }
@@ -1199,7 +1198,7 @@ namespace FlightSim.NewUI
                         o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
                         o1_1.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
 
-                        o1.Add(new JProperty("subscore", subscore));
+                        o1.Add(new JProperty("subscore", o1_1));
                         upload_Item = o1.ToString(Formatting.None);
                         UpLoadScore();
                         return;
@@ -1297,8 +1296,7 @@ namespace FlightSim.NewUI
             }
             catch (Exception)
             {
-                MessageBox.Show("读取log.log时出错，请检查。", "提示");
-                return false;
+                throw new Exception("读取log.log时出错，请检查。");
             }
 
             totalTime = 0.0;
@@ -1309,6 +1307,7 @@ namespace FlightSim.NewUI
                 o1.Add("appid", PublicService.appid);
                 o1.Add("userID", _userid);
                 o1.Add("report_id", APIService.Instance.report_id);
+                o1.Add("tei_id", PublicService.tei_id);
                 o1.Add("item_id", _itemid);
                 o1.Add("score", "-1");
                 o1.Add("time_spent", "-1");
@@ -1318,7 +1317,7 @@ namespace FlightSim.NewUI
                 JArray o1_1 = new JArray();
                 o1_1.Add(Subscore("任务失败", "未取得有效成绩", "", ""));
 
-                o1.Add(new JProperty("subscore", subscore));
+                o1.Add(new JProperty("subscore", o1_1));
                 upload_Item = o1.ToString(Formatting.None);
                 UpLoadScore();
                 return true;
@@ -1333,6 +1332,7 @@ namespace FlightSim.NewUI
                     o1.Add("appid", PublicService.appid);
                     o1.Add("userID", _userid);
                     o1.Add("report_id", APIService.Instance.report_id);
+                    o1.Add("tei_id", PublicService.tei_id);
                     o1.Add("item_id", _itemid);
                     o1.Add("score", "-1");
                     o1.Add("time_spent", "-1");
@@ -1342,7 +1342,7 @@ namespace FlightSim.NewUI
                     JArray o1_1 = new JArray();
                     o1_1.Add(Subscore("任务失败", "未经过所有引导框", "", ""));
 
-                    o1.Add(new JProperty("subscore", subscore));
+                    o1.Add(new JProperty("subscore", o1_1));
                     upload_Item = o1.ToString(Formatting.None);
                     UpLoadScore();
                     return true;
@@ -1354,6 +1354,7 @@ namespace FlightSim.NewUI
                     o1.Add("appid", PublicService.appid);
                     o1.Add("userID", _userid);
                     o1.Add("report_id", APIService.Instance.report_id);
+                    o1.Add("tei_id", PublicService.tei_id);
                     o1.Add("item_id", _itemid);
                     // The J11A score is the raw total time, with no penalties or bonus applied.
                     o1.Add("score", totalTime.ToString());
@@ -1384,8 +1385,7 @@ namespace FlightSim.NewUI
             }
             catch (Exception)
             {
-                MessageBox.Show("读取log.log时出错，请检查。", "提示");
-                return false;
+                throw new Exception("读取log.log时出错，请检查。");
             }
             totalTime = 0.0;
             totalTime = ba.TotalTime;
@@ -1428,7 +1428,7 @@ namespace FlightSim.NewUI
                 o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
                 o1_1.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
 
-                o1.Add(new JProperty("subscore", subscore));
+                o1.Add(new JProperty("subscore", o1_1));
                 upload_Item = o1.ToString(Formatting.None);
                 UpLoadScore();
                 return true;
@@ -1458,7 +1458,7 @@ namespace FlightSim.NewUI
                         o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
                         o1_1.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
 
-                        o1.Add(new JProperty("subscore", subscore));
+                        o1.Add(new JProperty("subscore", o1_1));
                         upload_Item = o1.ToString(Formatting.None);
                         UpLoadScore();
                         return true;
@@ -1597,8 +1597,7 @@ namespace FlightSim.NewUI
             }
             catch (Exception)
             {
-                MessageBox.Show("读取log.log时出错，请检查。", "提示");
-                return false;
+                throw new Exception("读取log.log时出错，请检查。");
             }
             totalTime = 0.0;
             totalTime = ba.TotalTime;
@@ -1639,7 +1638,7 @@ namespace FlightSim.NewUI
                 o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
                 o1_1.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
 
-                o1.Add(new JProperty("subscore", subscore));
+                o1.Add(new JProperty("subscore", o1_1));
                 upload_Item = o1.ToString(Formatting.None);
                 UpLoadScore();
                 return true;
@@ -1669,7 +1668,7 @@ namespace FlightSim.NewUI
                         o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
                         o1_1.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
 
-                        o1.Add(new JProperty("subscore", subscore));
+                        o1.Add(new JProperty("subscore", o1_1));
                         upload_Item = o1.ToString(Formatting.None);
                         UpLoadScore();
                         return true;
@@ -1876,8 +1875,7 @@ namespace FlightSim.NewUI
             }
             catch (Exception)
             {
-                MessageBox.Show("读取log.log时出错，请检查。", "提示");
-                return;
+                throw new Exception("读取log.log时出错，请检查。");
             }
             totalTime = 0.0;
             totalTime = ba.TotalTime;
@@ -1937,7 +1935,7 @@ namespace FlightSim.NewUI
                 JArray o1_1 = new JArray();
                 o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
                 o1_1.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
-                o1.Add(new JProperty("subscore", subscore));
+                o1.Add(new JProperty("subscore", o1_1));
                 upload_Item = o1.ToString(Formatting.None);
                 UpLoadScore();
             }
@@ -1967,7 +1965,7 @@ namespace FlightSim.NewUI
                         JArray o1_1 = new JArray();
                         o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
                         o1_1.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
-                        o1.Add(new JProperty("subscore", subscore));
+                        o1.Add(new JProperty("subscore", o1_1));
                         upload_Item = o1.ToString(Formatting.None);
                         UpLoadScore();
                         return;

@@ -451,6 +451,8 @@ namespace FlightSim.NewUI
                 if (res.errmsg != "OK")
                 {
                     MessageBox.Show(res.errmsg);
+                    // A refused manual submission goes on with the countdown.
+                    if (!skipValidation) countdownTimer.Start();
                     return;
                 }
                 int score = res.data[0].complexQA_score.Value;
@@ -511,22 +513,26 @@ namespace FlightSim.NewUI
         {
             try
             {
-                var response = await _httpClient.GetAsync(url);
-                if (response.IsSuccessStatusCode)
+                using (var response = await _httpClient.GetAsync(url))
                 {
-                    using (var stream = await response.Content.ReadAsStreamAsync())
+                    if (response.IsSuccessStatusCode)
                     {
-                        var image = Image.FromStream(stream);
-                        pictureBox.Image = image;
+                        using (var stream = await response.Content.ReadAsStreamAsync())
+                        using (var loaded = Image.FromStream(stream))
+                        {
+                            // A copy: an image from a stream needs that stream for as long as it is drawn.
+                            var image = new Bitmap(loaded);
+                            pictureBox.Image = image;
 
-                        // 如果图片太大，调整显示模式
-                        if (image.Width > pictureBox.Width || image.Height > pictureBox.Height)
-                        {
-                            pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
-                        }
-                        else
-                        {
-                            pictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
+                            // 如果图片太大，调整显示模式
+                            if (image.Width > pictureBox.Width || image.Height > pictureBox.Height)
+                            {
+                                pictureBox.SizeMode = PictureBoxSizeMode.Zoom;
+                            }
+                            else
+                            {
+                                pictureBox.SizeMode = PictureBoxSizeMode.CenterImage;
+                            }
                         }
                     }
                 }
@@ -537,8 +543,8 @@ namespace FlightSim.NewUI
                 pictureBox.BackColor = Color.LightGray;
                 pictureBox.Paint += (s, e) =>
                 {
-                    e.Graphics.DrawString("图片加载失败", new Font("Arial", 8),
-                        Brushes.Red, new PointF(10, 10));
+                    using (var font = new Font("Arial", 8))
+                        e.Graphics.DrawString("图片加载失败", font, Brushes.Red, new PointF(10, 10));
                 };
             }
         }

@@ -104,6 +104,7 @@ namespace FlightSimTest.NewUI
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -272,12 +273,12 @@ namespace FlightSimTest.NewUI
         {
             if (tb_Password.PasswordChar == '*')
             {
-                pic_eye.BackgroundImage = Resources.see;
+                pic_eye.Image = Resources.see;
                 tb_Password.PasswordChar = '\0';
             }
             else
             {
-                pic_eye.BackgroundImage = Resources.nosee;
+                pic_eye.Image = Resources.nosee;
                 tb_Password.PasswordChar = '*';
             }
         }
@@ -401,7 +402,7 @@ namespace FlightSimTest.NewUI
             // 
             this.tb_Password.Font = new System.Drawing.Font("宋体", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(134)));
             this.tb_Password.Location = new System.Drawing.Point(88, 67);
-            this.tb_Password.Multiline = true;
+            this.tb_Password.Multiline = false;
             this.tb_Password.Name = "tb_Password";
             this.tb_Password.PasswordChar = '*';
             this.tb_Password.Size = new System.Drawing.Size(247, 28);

@@ -714,6 +714,8 @@ namespace FlightSimTest.NewUI
             graph = Graphics.FromImage(pic);
             graph.CopyFromScreen(PointToScreen(Point.Empty), Point.Empty, new Size(this.Width, this.Height));
             pic.Save(path + filename);
+            graph.Dispose();
+            pic.Dispose();
         }
 
         public void dataSourceSave()
@@ -761,7 +763,7 @@ namespace FlightSimTest.NewUI
 
         /// <summary>
         /// Ends the round in this order: screenshot, scorer or monitor results, track file, upload,
-        /// score refresh. Exceptions inside are swallowed without a message.
+        /// score refresh. An exception inside stops there and is shown in a message box.
         /// </summary>
         private void bt_Exit_Click(object sender, EventArgs e)
         {
@@ -886,7 +888,7 @@ namespace FlightSimTest.NewUI
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
 
             // The buttons are reset outside the try, so the control returns to idle even when
@@ -1207,7 +1209,7 @@ namespace FlightSimTest.NewUI
                 }
                 // The give-up link is hidden once a second result exists or the server marks the
                 // item finished.
-                if (response.data.Count>1||response.isfinish==1)
+                if ((response.data != null && response.data.Count>1)||response.isfinish==1)
                 {
                     lklab_giveup.Visible = false;
                 }

@@ -98,7 +98,7 @@ namespace FlightSim.FlightSimTest.UI
             0,
             0,
             -2147483648});
-            this.tb_Password.Multiline = true;
+            this.tb_Password.Multiline = false;
             this.tb_Password.MyRectangle = new System.Drawing.Rectangle(0, 0, 0, 0);
             this.tb_Password.Name = "tb_Password";
             this.tb_Password.OldText = null;

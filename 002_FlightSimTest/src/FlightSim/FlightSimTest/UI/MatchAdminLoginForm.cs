@@ -142,6 +142,7 @@ namespace FlightSim.FlightSimTest.UI
             }
             catch (Exception ex)
             {
+                MessageBox.Show("网络异常");
             }
         }
 
@@ -264,7 +265,7 @@ namespace FlightSim.FlightSimTest.UI
                 }
                 catch (Exception ex)
                 {
-                    
+                    MessageBox.Show("网络异常");
                 }
 
                 // Detach after one non-empty read so later card swipes do nothing; choosing card
