@@ -26,6 +26,7 @@ namespace FlightSim.Tests
             using (MainForm form = Service.OpenProgram())
             using (Boxes boxes = new Boxes())
             {
+                Assert.Equal("*", Ui.Mask(Ui.Get<TextBox>(form.CurrentControl, "tb_Password")));
                 Assert.Equal("http://127.0.0.1:18080/matchlogin", APIService.Instance.url_match_login);
                 Assert.Equal("unknown", PublicService.mac);
                 SubjectSelectionControl subjects = Login(form, boxes, "zhangsan", "pass123");
@@ -38,9 +39,9 @@ namespace FlightSim.Tests
         }
 
         [Fact]
-        public void LoginIsRefusedWithTheReason()
+        public void LoginIsRefusedWithTheReasonOrTheServiceDown()
         {
-            Service.Fresh();
+            ContestService.ContestServer server = Service.Fresh();
             using (MainForm form = Service.OpenProgram())
             using (Boxes boxes = new Boxes())
             {
@@ -50,6 +51,9 @@ namespace FlightSim.Tests
                 Assert.Equal("密码错误", boxes.Last);
                 Assert.Null(Login(form, boxes, "nobody", "pass123"));
                 Assert.Equal(3, boxes.Texts.Count);
+                server.Stop();
+                Assert.Null(Login(form, boxes, "zhangsan", "pass123"));
+                Assert.Equal("网络异常", boxes.Last);
                 Assert.IsType<MatchLogin>(form.CurrentControl);
             }
         }

@@ -143,6 +143,7 @@ namespace FlightSim.Tests
             var told = new List<string>();
             Referee((s, fyx, boxes, login) =>
             {
+                Assert.Equal("*", Ui.Mask(Ui.Get<TextBox>(login, "tb_Password")));
                 foreach (var (user, password) in tries)
                 {
                     Ui.Get<TextBox>(login, "tb_userName").Text = user;

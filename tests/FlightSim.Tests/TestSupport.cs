@@ -69,6 +69,13 @@ namespace FlightSim.Tests
             Click(Get<Control>(owner, field));
         }
 
+        /// <summary>The character a text box draws in place of each one typed ("" for none), as Mono's text document holds it.</summary>
+        public static string Mask(TextBox box)
+        {
+            object document = Get<object>((TextBoxBase)box, "document");
+            return (string)document.GetType().GetProperty("PasswordChar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(document);
+        }
+
         [System.Runtime.InteropServices.DllImport("libc")]
         private static extern int kill(int pid, int signal);
 

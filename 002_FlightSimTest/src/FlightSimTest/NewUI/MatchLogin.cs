@@ -217,56 +217,62 @@ namespace FlightSimTest.NewUI
 
         private void btnLogin_BtnClick(object sender, EventArgs e)
         {
-            string data = "";
-            string result = "";
-            string yy_num = "";
+            try
+            {
+                string data = "";
+                string result = "";
+                string yy_num = "";
 
-            if (string.IsNullOrEmpty(tb_userName.Text) || string.IsNullOrEmpty(tb_Password.Text))
-            {
-                MessageBox.Show("请输入账号密码！");
-                return;
-            }
-            if (logintype == 0)
-            {
-                var mlr = Check_Match_Login();
-                if (mlr.errno != "200")
+                if (string.IsNullOrEmpty(tb_userName.Text) || string.IsNullOrEmpty(tb_Password.Text))
                 {
-                    tb_Password.Text = null;
-                    MessageBox.Show(mlr.errmsg);
+                    MessageBox.Show("请输入账号密码！");
                     return;
                 }
-                yy_num = mlr.yy_num;
-            }
-            result= APIService.Instance.HttpGet(APIService.Instance.url_adopt_yynum_get_id, $"/{(string.IsNullOrEmpty(yy_num)? tb_userName.Text:yy_num)}");
-            var uir = JsonConvert.DeserializeObject<UserLoginInfoResponse>(result);
-            if (uir.errno != "200")
-            {
-                MessageBox.Show(uir.errmsg);
-                return;
-            }
-            var amr = new MatchMacRequest()
-            {
-                mac=PublicService.mac,
-                appid=PublicService.appid,
-                user_id = uir.data[0].user_id.ToString()
-            };
-            string param = JsonConvert.SerializeObject(amr);
-            result= APIService.Instance.HttpPost(param, APIService.Instance.url_check_match_mac_use);
-            var mmr = JsonConvert.DeserializeObject<MatchMacResponse>(result);
-            if (mmr.errmsg != "OK")
-            {
-                MessageBox.Show(mmr.errmsg);
-                return;
-            }
-            string id = uir.data[0].user_id.ToString();
-            string username = tb_userName.Text;
-            string realname = uir.data[0].real_name;
-            string password = tb_Password.Text.Trim();
-            string[] para_ = { id, username, password, cardNum, cardUserName, cardPassword, logintype.ToString(), realname, mmr.match_id };
+                if (logintype == 0)
+                {
+                    var mlr = Check_Match_Login();
+                    if (mlr.errno != "200")
+                    {
+                        tb_Password.Text = null;
+                        MessageBox.Show(mlr.errmsg);
+                        return;
+                    }
+                    yy_num = mlr.yy_num;
+                }
+                result= APIService.Instance.HttpGet(APIService.Instance.url_adopt_yynum_get_id, $"/{(string.IsNullOrEmpty(yy_num)? tb_userName.Text:yy_num)}");
+                var uir = JsonConvert.DeserializeObject<UserLoginInfoResponse>(result);
+                if (uir.errno != "200")
+                {
+                    MessageBox.Show(uir.errmsg);
+                    return;
+                }
+                var amr = new MatchMacRequest()
+                {
+                    mac=PublicService.mac,
+                    appid=PublicService.appid,
+                    user_id = uir.data[0].user_id.ToString()
+                };
+                string param = JsonConvert.SerializeObject(amr);
+                result= APIService.Instance.HttpPost(param, APIService.Instance.url_check_match_mac_use);
+                var mmr = JsonConvert.DeserializeObject<MatchMacResponse>(result);
+                if (mmr.errmsg != "OK")
+                {
+                    MessageBox.Show(mmr.errmsg);
+                    return;
+                }
+                string id = uir.data[0].user_id.ToString();
+                string username = tb_userName.Text;
+                string realname = uir.data[0].real_name;
+                string password = tb_Password.Text.Trim();
+                string[] para_ = { id, username, password, cardNum, cardUserName, cardPassword, logintype.ToString(), realname, mmr.match_id };
 
-            PublicService.Instance.ControlChangeMethod(para_, "SubjectSelectionControl");
-
-
+                PublicService.Instance.ControlChangeMethod(para_, "SubjectSelectionControl");
+            }
+            catch (Exception)
+            {
+                // No reply from the service: it cannot be reached.
+                MessageBox.Show("网络异常");
+            }
         }
 
         private void pic_eye_Click(object sender, EventArgs e)
