@@ -3,7 +3,7 @@
 # Needs a display: run it as `xvfb-run -a ./start.sh` where there is none.
 cd "$(dirname "$0")"
 root=$(pwd)
-out=002_FlightSimTest/bin/Release/net48
+out=FlightSim/bin/Release/net48
 if [ ! -f "$out/FlightSim.exe" ] || [ ! -f stubs/ContestService/bin/Release/net48/ContestService.exe ]; then
     dotnet build FlightSim.sln -c Release -nologo -v q || exit 1
 fi
