@@ -1,5 +1,5 @@
 // Stand-in for FSMonitorLibrary, the flight-simulator monitor library that reads the aircraft from
-// Prepar3D and judges a round. Only the members the program calls (shared/GAPS.md §2). It reads the
+// Prepar3D and judges a round. Only the members the program calls. It reads the
 // feed file that the simulator stand-in stubs/sim/Prepar3D.c replaces once a second in the temp
 // folder, "p3d_feed.txt", two lines:
 //   <wind speed kt> <wind direction deg>

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace FlightSim.Tests
 {
-    /// <summary>The start, the contestant's login and the subject selection (issue: the program starts).</summary>
+    /// <summary>The start, the contestant's login and the subject selection.</summary>
     public class LoginTests : ProgramTest
     {
         internal static SubjectSelectionControl Login(MainForm form, Boxes boxes, string user, string password)

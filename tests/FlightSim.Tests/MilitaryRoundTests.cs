@@ -49,7 +49,7 @@ namespace FlightSim.Tests
         /// <summary>Plays the game: connects to the adapter and sends the telemetry rows (End drops the connection).</summary>
         static TcpClient Stream(MilitaryMatchMainControl round)
         {
-            TcpClient game = new TcpClient("127.0.0.1", 18090);
+            TcpClient game = new TcpClient("127.0.0.1", LOFC2_DLL.lofcAdapter.Port);
             StreamWriter writer = new StreamWriter(game.GetStream()) { AutoFlush = true };
             foreach (string row in Telemetry) writer.WriteLine(row);
             string socketFile = Ui.Get<LOFC2_DLL.lofcAdapter>(round, "LA").getSocketFile();

@@ -12,7 +12,7 @@ using Xunit;
 
 namespace FlightSim.Tests
 {
-    /// <summary>The referee: login from the FYX round screen and the changes to the contestant's results (issue 12).</summary>
+    /// <summary>The referee: login from the FYX round screen and the changes to the contestant's results.</summary>
     public class RefereeTests : ProgramTest
     {
         private readonly List<Timer> timers = new List<Timer>();

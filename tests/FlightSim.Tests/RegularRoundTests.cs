@@ -15,7 +15,7 @@ using Xunit;
 
 namespace FlightSim.Tests
 {
-    /// <summary>The regular round screen (issue: regular round): start, live values and charts, end, upload, give up, return.</summary>
+    /// <summary>The regular round screen: start, live values and charts, end, upload, give up, return.</summary>
     public class RegularRoundTests : ProgramTest
     {
         /// <summary>A track line of the simulator stand-in: level flight at the given airspeed, or on the ground crashed.</summary>

@@ -72,7 +72,7 @@ namespace FlightSim.Tests
         /// <summary>The character a text box draws in place of each one typed ("" for none), as Mono's text document holds it.</summary>
         public static string Mask(TextBox box)
         {
-            object document = Get<object>((TextBoxBase)box, "document");
+            object document = Get<object>(box, "document");
             return (string)document.GetType().GetProperty("PasswordChar", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(document);
         }
 

@@ -230,11 +230,11 @@ namespace FlightSimTest
         /// 使用Get方法获取http请求
         /// </summary>
         /// <param name="Url"></param>
-        /// <param name="postDataStr"></param>
+        /// <param name="urlSuffix"></param>
         /// <returns></returns>
-        public string HttpGet(string Url, string postDataStr)
+        public string HttpGet(string Url, string urlSuffix)
         {
-            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Url + postDataStr);
+            HttpWebRequest request = (HttpWebRequest)WebRequest.Create(Url + urlSuffix);
             request.Method = "GET";
             request.ContentType = " application/json;charset=unicode";
             // Unlike HttpPost, this catches nothing, so a network error or an HTTP error status
@@ -274,7 +274,7 @@ namespace FlightSimTest
                 using (HttpWebResponse response = (HttpWebResponse)request.GetResponse())
                 using (StreamReader ResponseSR = new StreamReader(response.GetResponseStream(), Encoding.UTF8))
                 {
-                    return ResponseSR.ReadToEnd().ToString();
+                    return ResponseSR.ReadToEnd();
                 }
             }
             catch

@@ -97,7 +97,7 @@ namespace FlightSimTest
                 PublicService.serial_.Parity = Parity.None;
                 // Reads give up after 100 ms. Writes wait with no time limit.
                 PublicService.serial_.ReadTimeout = 100;
-                PublicService.serial_.WriteTimeout = -1;
+                PublicService.serial_.WriteTimeout = SerialPort.InfiniteTimeout;
                 // Raises DataReceived as soon as a single byte arrives.
                 PublicService.serial_.ReceivedBytesThreshold = 1;
             }
@@ -220,13 +220,13 @@ namespace FlightSimTest
         /// <summary>
         /// 广播OpenControl
         /// </summary>
-        /// <param name="result"></param>
-        /// <param name="moduleNo"></param>
-        public void ControlChangeMethod(string[] result, string moduleNo)
+        /// <param name="parm"></param>
+        /// <param name="key"></param>
+        public void ControlChangeMethod(string[] parm, string key)
         {
             if (ControlChangeEvent != null)
             {
-                ControlChangeEvent(result, moduleNo);
+                ControlChangeEvent(parm, key);
             }
         }
         /// <summary>
