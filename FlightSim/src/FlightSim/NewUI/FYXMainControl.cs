@@ -193,24 +193,23 @@ namespace FlightSim.NewUI
                 }
                 else
                 {
-                    string jsonErrRpt = File.ReadAllText(filePath);
-                    FYXData foo = JsonConvert.DeserializeObject<FYXData>(jsonErrRpt);
+                    string flyScoreJson = File.ReadAllText(filePath);
+                    FYXData flyScore = JsonConvert.DeserializeObject<FYXData>(flyScoreJson);
                     // This returns before the buttons are reset, so End stays enabled and the
                     // round stays in the started state.
-                    if (foo == null)
+                    if (flyScore == null)
                     {
                         return;
                     }
                     /// 获取现在时间戳,成绩时间戳确认
-                    DateTimeOffset nowtime = DateTimeOffset.UtcNow;
-                    long currentTimestamp = nowtime.ToUnixTimeSeconds();
+                    long currentTimestamp = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
                     // Seconds between now and the time stamp in the result file, so time_stamp is
                     // read as Unix seconds in UTC. For example, now 1,000,900 minus stamp
                     // 1,000,200 gives 700, which is over 600 and is reported as a timed-out score.
-                    long subTimestamp = currentTimestamp - foo.time_stamp;
+                    long subTimestamp = currentTimestamp - flyScore.time_stamp;
 
 
-                    if (foo.crash==0 || subTimestamp > 600)
+                    if (flyScore.crash==0 || subTimestamp > 600)
                     {
                         // A result older than 600 s, crashed or not, is reported as timed out.
                         if (subTimestamp > 600)
@@ -232,8 +231,8 @@ namespace FlightSim.NewUI
                         }
                         else
                         {
-                            labExam1.Text = $"成绩1：{foo.fly_time}";
-                            upLoad.Add("time_spent", foo.fly_time);
+                            labExam1.Text = $"成绩1：{flyScore.fly_time}";
+                            upLoad.Add("time_spent", flyScore.fly_time);
                             lsubscore.Add(new SubScoreData
                             {
                                 name = "比赛结果",
@@ -243,12 +242,12 @@ namespace FlightSim.NewUI
                             // fly_time is read as seconds. For example, 125.5 formats as
                             // "00:02:05.50". The "hh" specifier shows only the hours part, so
                             // whole days are dropped.
-                            TimeSpan ts= TimeSpan.FromSeconds(Convert.ToDouble(foo.fly_time));
+                            TimeSpan ts= TimeSpan.FromSeconds(flyScore.fly_time);
                             lsubscore.Add(new SubScoreData
                             {
                                 name = "比赛用时",
                                 actual_data = ts.ToString("hh\\:mm\\:ss\\.ff"),
-                                score = foo.fly_time,
+                                score = flyScore.fly_time,
                             });
                         }
                     }
@@ -271,7 +270,7 @@ namespace FlightSim.NewUI
                     upLoad.Add("remark", "");
                     // The simulator's crash value of a current result is sent unchanged, but every
                     // non-zero value gets the same "坠机" sub-score above.
-                    upLoad.Add("iscrash", subTimestamp > 600 ? 0 : foo.crash);
+                    upLoad.Add("iscrash", subTimestamp > 600 ? 0 : flyScore.crash);
                     upLoad.Add("subscore", lsubscore);
                     upload_Item=JsonConvert.SerializeObject(upLoad,Formatting.None);
                     UpLoadScore();
@@ -322,14 +321,14 @@ namespace FlightSim.NewUI
         {
             if (!string.IsNullOrWhiteSpace(upload_Item))
             {
-                var responseResult1 = APIService.Instance.HttpPost(upload_Item, APIService.Instance.url_match_end);
-                if (responseResult1 == null)
+                var responseResult = APIService.Instance.HttpPost(upload_Item, APIService.Instance.url_match_end);
+                if (responseResult == null)
                 {
                     MessageBox.Show("网络异常,比赛成绩上传失败");
                     return;
                 }
 
-                MatchEndMonitorResponse matchEndResponse = JsonConvert.DeserializeObject<MatchEndMonitorResponse>(responseResult1);
+                MatchEndMonitorResponse matchEndResponse = JsonConvert.DeserializeObject<MatchEndMonitorResponse>(responseResult);
                 if (matchEndResponse.errmsg != "OK")
                 {
                     MessageBox.Show(matchEndResponse.errmsg);
@@ -375,19 +374,19 @@ namespace FlightSim.NewUI
                     {
                        // total_score is preferred. total_time is used only when total_score is
                        // null or empty.
-                       string subscore=string.IsNullOrEmpty(resu.total_score) ? resu.total_time : resu.total_score;
+                       string scoreText=string.IsNullOrEmpty(resu.total_score) ? resu.total_time : resu.total_score;
                         if (i == 0)
                         {
                             // "未提交" is shown only when there is no score and iscrash is 0. Codes 1
                             // to 4 replace the score with a status word, and any other code leaves
                             // the score text.
-                            if (string.IsNullOrEmpty(subscore) && resu.iscrash == 0)
+                            if (string.IsNullOrEmpty(scoreText) && resu.iscrash == 0)
                             {
                                 labExam1.Text = string.Format("成绩1：{0}", $"未提交");
                             }
                             else
                             {
-                                labExam1.Text = string.Format("成绩1：{0}", subscore);
+                                labExam1.Text = string.Format("成绩1：{0}", scoreText);
                                 switch (resu.iscrash)
                                 {
                                     case 1:
@@ -409,13 +408,13 @@ namespace FlightSim.NewUI
                         else
                         {
 
-                            if (string.IsNullOrEmpty(subscore) && resu.iscrash == 0)
+                            if (string.IsNullOrEmpty(scoreText) && resu.iscrash == 0)
                             {
                                 labExam2.Text = string.Format("成绩2：{0}", $"未提交");
                             }
                             else
                             {
-                                labExam2.Text = string.Format("成绩2：{0}", subscore);
+                                labExam2.Text = string.Format("成绩2：{0}", scoreText);
                                 switch (resu.iscrash)
                                 {
                                     case 1:

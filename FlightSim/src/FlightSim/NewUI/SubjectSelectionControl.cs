@@ -111,7 +111,7 @@ namespace FlightSim.NewUI
         void GetSubject()
         {
             List<KeyValuePair<string, string>> subject = new List<KeyValuePair<string, string>>();
-            var url = "";
+            var requestJson = "";
             var resultPost = "";
             MatchItemRequest postParam = new MatchItemRequest();
             // Account login sends the MD5 hash of the password; card login sends the card password
@@ -128,8 +128,8 @@ namespace FlightSim.NewUI
             }
             postParam.match_id = PublicService.match_id;
             postParam.appid = PublicService.appid;
-            url = JsonConvert.SerializeObject(postParam);   // 参数值序列化为Json字符串
-            resultPost = APIService.Instance.HttpPost(url, APIService.Instance.url_get_per_match_item);
+            requestJson = JsonConvert.SerializeObject(postParam);   // 参数值序列化为Json字符串
+            resultPost = APIService.Instance.HttpPost(requestJson, APIService.Instance.url_get_per_match_item);
             GetPerMatchItemResponse response = JsonConvert.DeserializeObject<GetPerMatchItemResponse>(resultPost);
             if (response.errmsg != "OK")  // 判断请求是否正常
             {
@@ -155,22 +155,22 @@ namespace FlightSim.NewUI
         {
             try
             {
-                var url0 = string.Empty;
-                CheckMatchMacRequest postParam0 = new CheckMatchMacRequest();
-                postParam0.appid = PublicService.appid;
-                postParam0.item_id = cbb_ItemID.SelectedValue.ToString();
-                postParam0.match_id = PublicService.match_id;
-                postParam0.mac = PublicService.GetMacAddressFuction();
+                var requestJson = string.Empty;
+                CheckMatchMacRequest postParam = new CheckMatchMacRequest();
+                postParam.appid = PublicService.appid;
+                postParam.item_id = cbb_ItemID.SelectedValue.ToString();
+                postParam.match_id = PublicService.match_id;
+                postParam.mac = PublicService.GetMacAddressFuction();
                 // The check is sent with type "0" and the MAC reported by PublicService for the
                 // chosen subject and event.
-                postParam0.type = "0";
-                url0 = JsonConvert.SerializeObject(postParam0);   // 参数值序列化为Json字符串
-                var result0 = APIService.Instance.HttpPost(url0, APIService.Instance.url_check_match_mac);
-                CheckMatchMacResponse response0 = JsonConvert.DeserializeObject<CheckMatchMacResponse>(result0);
+                postParam.type = "0";
+                requestJson = JsonConvert.SerializeObject(postParam);   // 参数值序列化为Json字符串
+                var result = APIService.Instance.HttpPost(requestJson, APIService.Instance.url_check_match_mac);
+                CheckMatchMacResponse response = JsonConvert.DeserializeObject<CheckMatchMacResponse>(result);
                 // 判断请求是否正常
-                if (response0.errmsg != "OK")
+                if (response.errmsg != "OK")
                 {
-                    System.Windows.Forms.MessageBox.Show(response0.errmsg);
+                    System.Windows.Forms.MessageBox.Show(response.errmsg);
                     // Any error reply, or any exception below, is shown to the user and reported
                     // as a failed check.
                     return false;
@@ -209,7 +209,7 @@ namespace FlightSim.NewUI
             {
                 return;
             }
-            var url = string.Empty;
+            var requestJson = string.Empty;
             var result = string.Empty;
             // 检查赛事登录
             if (loginType == "0")
@@ -220,8 +220,8 @@ namespace FlightSim.NewUI
                 postParam.password = PublicService.GetMd5Hash(password);
                 postParam.match_id = PublicService.match_id;
                 postParam.item_id = cbb_ItemID.SelectedValue.ToString();
-                url = JsonConvert.SerializeObject(postParam);   // 参数值序列化为Json字符串
-                result = APIService.Instance.HttpPost(url, APIService.Instance.url_match_login);
+                requestJson = JsonConvert.SerializeObject(postParam);   // 参数值序列化为Json字符串
+                result = APIService.Instance.HttpPost(requestJson, APIService.Instance.url_match_login);
                 MatchLoginResponse response = JsonConvert.DeserializeObject<MatchLoginResponse>(result);
                 // 判断请求是否正常
                 if (response.errmsg != "OK")
@@ -261,8 +261,8 @@ namespace FlightSim.NewUI
                 postParam.card_num = cardNum;
                 postParam.match_id = PublicService.match_id;
                 postParam.item_id = cbb_ItemID.SelectedValue.ToString();
-                url = JsonConvert.SerializeObject(postParam);   // 参数值序列化为Json字符串
-                result = APIService.Instance.HttpPost(url, APIService.Instance.url_match_ic_login);
+                requestJson = JsonConvert.SerializeObject(postParam);   // 参数值序列化为Json字符串
+                result = APIService.Instance.HttpPost(requestJson, APIService.Instance.url_match_ic_login);
                 MatchIcLoginResponse response = JsonConvert.DeserializeObject<MatchIcLoginResponse>(result);
                 // 判断请求是否正常
                 if (response.errmsg != "OK")
@@ -374,8 +374,8 @@ namespace FlightSim.NewUI
                 GetWriteExamScoreRequest postParam = new GetWriteExamScoreRequest();
                 postParam.user_id = userId;
                 postParam.match_id = matchid;
-                var url = JsonConvert.SerializeObject(postParam);
-                var resultPost = APIService.Instance.HttpPost(url, APIService.Instance.url_get_write_exam_score_match);
+                var requestJson = JsonConvert.SerializeObject(postParam);
+                var resultPost = APIService.Instance.HttpPost(requestJson, APIService.Instance.url_get_write_exam_score_match);
                 ShowAnswerScoreResponse response = JsonConvert.DeserializeObject<ShowAnswerScoreResponse>(resultPost);
                 if (response.errmsg != "OK")
                 {
@@ -451,7 +451,7 @@ namespace FlightSim.NewUI
         private void AnswerLoginCheck()
         {
             // 使用账号登录
-            string url = "";
+            string requestJson = "";
             string resultPost = "";
             if (loginType == "0")
             {
@@ -460,8 +460,8 @@ namespace FlightSim.NewUI
                 postParam.password = PublicService.GetMd5Hash(password);
                 // The quiz login takes the event id under the name match_num_id.
                 postParam.match_num_id = PublicService.match_id;
-                url = JsonConvert.SerializeObject(postParam);   // 参数值序列化为Json字符串
-                resultPost = APIService.Instance.HttpPost(url, APIService.Instance.url_write_exam_login_plug);
+                requestJson = JsonConvert.SerializeObject(postParam);   // 参数值序列化为Json字符串
+                resultPost = APIService.Instance.HttpPost(requestJson, APIService.Instance.url_write_exam_login_plug);
                 MatchWriteLoginResponse responsePost = JsonConvert.DeserializeObject<MatchWriteLoginResponse>(resultPost);
                 // 判断请求是否正常
                 if (responsePost.errmsg != "OK")
@@ -482,8 +482,8 @@ namespace FlightSim.NewUI
                 var postParam = new MatchLoginWriteICRequest();
                 postParam.user_id = userId;
                 postParam.match_num_id = PublicService.match_id;
-                url = JsonConvert.SerializeObject(postParam);
-                resultPost = APIService.Instance.HttpPost(url, APIService.Instance.url_write_exam_login_IC);
+                requestJson = JsonConvert.SerializeObject(postParam);
+                resultPost = APIService.Instance.HttpPost(requestJson, APIService.Instance.url_write_exam_login_IC);
                 MatchWriteLoginResponse responsePost = JsonConvert.DeserializeObject<MatchWriteLoginResponse>(resultPost);
                 // 判断请求是否正常
                 if (responsePost.errmsg != "OK")

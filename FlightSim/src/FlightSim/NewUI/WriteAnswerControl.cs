@@ -94,7 +94,7 @@ namespace FlightSim.NewUI
 
         public void InitControl()
         {
-            string url = string.Empty;
+            string requestJson = string.Empty;
             string jsonStr = string.Empty;
             //获取试卷内容
             ShowMatchRequest req = new ShowMatchRequest()
@@ -103,9 +103,9 @@ namespace FlightSim.NewUI
                 group_id = groupid,
                 match_id = PublicService.match_id
             };
-            url = JsonConvert.SerializeObject(req);
+            requestJson = JsonConvert.SerializeObject(req);
             //查看试卷内容
-            jsonStr = APIService.Instance.HttpPost(url, APIService.Instance.url_write_exam_show_new);
+            jsonStr = APIService.Instance.HttpPost(requestJson, APIService.Instance.url_write_exam_show_new);
             showMatchResponse = JsonConvert.DeserializeObject<ShowMatchResponse>(jsonStr);
             if (showMatchResponse.errmsg == "OK")
             {
@@ -440,13 +440,12 @@ namespace FlightSim.NewUI
                 };
                 for (int i = 0; i < answers.Count; i++)
                 {
-                    var item = answers[i];
-                    req.answers.Add(item);
+                    req.answers.Add(answers[i]);
                 }
-                string url = string.Empty;
-                url = JsonConvert.SerializeObject(req);
+                string requestJson = string.Empty;
+                requestJson = JsonConvert.SerializeObject(req);
                 //提交试卷信息
-                string jsonStr = APIService.Instance.HttpPost(url, APIService.Instance.url_write_exam_score_new);
+                string jsonStr = APIService.Instance.HttpPost(requestJson, APIService.Instance.url_write_exam_score_new);
                 MatchWriteLoginResponse res = JsonConvert.DeserializeObject<MatchWriteLoginResponse>(jsonStr);
                 if (res.errmsg != "OK")
                 {

@@ -101,15 +101,15 @@ namespace FlightSimTest.NewUI
 
 
 
-                ShowExamScoreRequest cr = new ShowExamScoreRequest();
-                cr.userID = _parm[0];
-                cr.tog_id = PublicService.tog_id;
-                cr.appid = PublicService.appid;
-                cr.item_id = _parm[2];
-                cr.tei_id = PublicService.tei_id;
+                ShowExamScoreRequest scoreRequest = new ShowExamScoreRequest();
+                scoreRequest.userID = _parm[0];
+                scoreRequest.tog_id = PublicService.tog_id;
+                scoreRequest.appid = PublicService.appid;
+                scoreRequest.item_id = _parm[2];
+                scoreRequest.tei_id = PublicService.tei_id;
                 // This panel always queries with type "2".
-                cr.type = "2";
-                string request = JsonConvert.SerializeObject(cr);
+                scoreRequest.type = "2";
+                string request = JsonConvert.SerializeObject(scoreRequest);
                 string response = APIService.Instance.HttpPost(request, APIService.Instance.url_show_exam_score);
                 // A malformed or empty response throws here or at resp.errmsg. The catch below
                 // then shows only a generic network message.
@@ -552,7 +552,7 @@ namespace FlightSimTest.NewUI
                         if (labStatus1.Text == "待飞") return;
                         try
                         {
-                            double tmp1 = Convert.ToDouble(labScore1.Text);
+                            Convert.ToDouble(labScore1.Text);
 
                         }
                         catch (System.Exception)
@@ -727,7 +727,7 @@ namespace FlightSimTest.NewUI
                         if (labStatus2.Text == "待飞") return;
                         try
                         {
-                            double tmp1 = Convert.ToDouble(labScore2.Text);
+                            Convert.ToDouble(labScore2.Text);
 
                         }
                         catch (System.Exception)
@@ -1537,8 +1537,8 @@ namespace FlightSimTest.NewUI
                     request.teit_id = PublicService.teit_id;
 
 
-                    string _request = JsonConvert.SerializeObject(request);
-                    string response = APIService.Instance.HttpPost(_request, APIService.Instance.url_revoke_mark_finish);
+                    string requestJson = JsonConvert.SerializeObject(request);
+                    string response = APIService.Instance.HttpPost(requestJson, APIService.Instance.url_revoke_mark_finish);
                     CommonResponse resp = JsonConvert.DeserializeObject<CommonResponse>(response);
                     if (resp.errmsg != "OK")
                     {

@@ -111,10 +111,10 @@ namespace FlightSimTest.NewUI
         private void Serial_Received(object sender, System.IO.Ports.SerialDataReceivedEventArgs e)
         {
             System.IO.Ports.SerialPort sp = (System.IO.Ports.SerialPort)sender;
-            string str = sp.ReadExisting().Trim();
+            string cardId = sp.ReadExisting().Trim();
             this.Invoke(new Action(() =>
             {
-                tb_card_id.Text = str;
+                tb_card_id.Text = cardId;
             }));
             PublicService.serial_.DataReceived -= Serial_Received;
         }
@@ -219,7 +219,6 @@ namespace FlightSimTest.NewUI
         {
             try
             {
-                string data = "";
                 string result = "";
                 string yy_num = "";
 

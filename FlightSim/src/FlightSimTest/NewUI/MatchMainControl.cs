@@ -121,7 +121,7 @@ namespace FlightSimTest.NewUI
 
                 if (_parm[1] != "")
                 {
-                    string str="";
+                    string requestJson="";
                     string ret="";
                     if (_monitor == null || !_monitor.CheckReady())
                     {
@@ -221,8 +221,8 @@ namespace FlightSimTest.NewUI
                         }
                     }
 
-                    str = JsonConvert.SerializeObject(request);
-                    ret = APIService.Instance.HttpPost(str, APIService.Instance.url_match_start);
+                    requestJson = JsonConvert.SerializeObject(request);
+                    ret = APIService.Instance.HttpPost(requestJson, APIService.Instance.url_match_start);
 
                     // A null reply is taken as a network failure, and the buttons stay as they
                     // were.
@@ -443,7 +443,6 @@ namespace FlightSimTest.NewUI
         //数据处理
         private void DataProcess(float x, float y)
         {
-            PointF o = new PointF(x, y);
             double t = Maths.RadToDeg(Math.Atan(0.006132897913476455));
             // t is the arctangent of the constant in degrees, about 0.35°. The absolute value
             // drops the side of the runway, and the test below puts it back.
@@ -599,7 +598,6 @@ namespace FlightSimTest.NewUI
         //子分数
         private JArray subScoreArray_ILS(int itemsNum)
         {
-            List<ExamEndMonitorRequest.datalist> subsocre = new List<ExamEndMonitorRequest.datalist>();
 
             //初始化上传子分数数
             JArray subScoreArray = new JArray();
@@ -673,7 +671,6 @@ namespace FlightSimTest.NewUI
         private JArray subScoreArray_VOR(int itemsNum)
         {
 
-            List<ExamEndMonitorRequest.datalist> subsocre = new List<ExamEndMonitorRequest.datalist>();
 
             //初始化上传子分数数
             JArray subScoreArray = new JArray();
@@ -918,10 +915,10 @@ namespace FlightSimTest.NewUI
         /// </summary>
         /// <param name="_itemid"></param>
         /// <param name="success"></param>
-        /// <param name="souce"></param>
+        /// <param name="score"></param>
         /// <param name="time"></param>
         /// <returns></returns>
-        public bool Pass_Souce(string _itemid, bool success, double souce, double time)
+        public bool Pass_Souce(string _itemid, bool success, double score, double time)
         {
             try
             {
@@ -948,31 +945,31 @@ namespace FlightSimTest.NewUI
                     case "8"://标定转弯 科目四
                         if (success)
                         {
-                            if (souce >= 50) { return true; }
+                            if (score >= 50) { return true; }
                         }
                         break;
                     case "2"://圆周飞行 科目五
                         if (success)
                         {
-                            if (souce >= 70) { return true; }
+                            if (score >= 70) { return true; }
                         }
                         break;
                     case "4"://航向保持与改平 科目七
                         if (success)
                         {
-                            if (souce >= 40) { return true; }
+                            if (score >= 40) { return true; }
                         }
                         break;
                     case "9"://小坡度保持 科目八
                         if (success)
                         {
-                            if (souce >= 45) { return true; }
+                            if (score >= 45) { return true; }
                         }
                         break;
                     case "10"://真高度修正 科目十
                         if (success)
                         {
-                            if (souce >= 45) { return true; }
+                            if (score >= 45) { return true; }
                         }
                         break;
                     case "3"://航线飞行 科目十一
@@ -996,37 +993,37 @@ namespace FlightSimTest.NewUI
                     case "13"://平飞加减速 科目十三
                         if (success)
                         {
-                            if (souce >= 45) { return true; }
+                            if (score >= 45) { return true; }
                         }
                         break;
                     case "51"://平飞加减速 新版
                         if (success)
                         {
-                            if (souce >= 45) { return true; }
+                            if (score >= 45) { return true; }
                         }
                         break;
                     case "14"://平飞转弯 科目十四
                         if (success)
                         {
-                            if (souce >= 45) { return true; }
+                            if (score >= 45) { return true; }
                         }
                         break;
                     case "47"://上出下进 科目十四
                         if (success)
                         {
-                            if (souce >= 60) { return true; }
+                            if (score >= 60) { return true; }
                         }
                         break;
                     case "69"://上出下进 科目十四
                         if (success)
                         {
-                            if (souce >= 60) { return true; }
+                            if (score >= 60) { return true; }
                         }
                         break;
                     case "55"://上出下进 科目十四
                         if (success)
                         {
-                            if (souce >= 60) { return true; }
+                            if (score >= 60) { return true; }
                         }
                         break;
                 }
@@ -1127,8 +1124,8 @@ namespace FlightSimTest.NewUI
                     type = "2",
                 };
 
-                string str = JsonConvert.SerializeObject(request);
-                string ret = APIService.Instance.HttpPost(str, APIService.Instance.url_show_exam_score);
+                string requestJson = JsonConvert.SerializeObject(request);
+                string ret = APIService.Instance.HttpPost(requestJson, APIService.Instance.url_show_exam_score);
                 // A null reply makes DeserializeObject throw, and the catch reports a network
                 // error.
                 ShowExamScoreResponse response=JsonConvert.DeserializeObject<ShowExamScoreResponse>(ret);
@@ -1272,8 +1269,8 @@ namespace FlightSimTest.NewUI
                         teit_id = PublicService.teit_id,
                     };
 
-                    string str = JsonConvert.SerializeObject(request);
-                    string ret = APIService.Instance.HttpPost(str, APIService.Instance.url_mark_finish);
+                    string requestJson = JsonConvert.SerializeObject(request);
+                    string ret = APIService.Instance.HttpPost(requestJson, APIService.Instance.url_mark_finish);
                     CommonResponse response=JsonConvert.DeserializeObject<CommonResponse>(ret);
                     if (response.errmsg!="OK")
                     {

@@ -92,14 +92,14 @@ namespace FlightSim.FlightSimTest.UI
                     {
                         return;
                     }
-                    MatchAdminLoginRequest obj = new MatchAdminLoginRequest()
+                    MatchAdminLoginRequest loginRequest = new MatchAdminLoginRequest()
                     {
                         username = tb_userName.Text.Trim(),
                         appid = PublicService.appid,
                         password = PublicService.GetMd5Hash(tb_Password.Text),
                         match_id = _parm[4]
                     };
-                    string jsonParam = JsonConvert.SerializeObject(obj);
+                    string jsonParam = JsonConvert.SerializeObject(loginRequest);
                     string res = APIService.Instance.HttpPost(jsonParam, APIService.Instance.url_match_admin_login);
                     var result = JsonConvert.DeserializeObject<MatchAdminLoginResponse>(res);
                     // Any errmsg other than exactly "OK" is a failed login and is shown as is.
@@ -113,14 +113,14 @@ namespace FlightSim.FlightSimTest.UI
                 else if (logintype == 1)
                 {
                     //读卡登录
-                    MatchAdminIcLoginRequest obj = new MatchAdminIcLoginRequest()
+                    MatchAdminIcLoginRequest loginRequest = new MatchAdminIcLoginRequest()
                     {
                         user_id = UserID,
                         appid = PublicService.appid,
                         match_id = _parm[4],
                         card_num = Card_ID
                     };
-                    string jsonParam = JsonConvert.SerializeObject(obj);
+                    string jsonParam = JsonConvert.SerializeObject(loginRequest);
                     string res = APIService.Instance.HttpPost(jsonParam, APIService.Instance.url_match_admin_ic_login);
                     var result = JsonConvert.DeserializeObject<MatchAdminIcLoginResponse>(res);
                     if (result.errmsg != "OK")
@@ -134,10 +134,10 @@ namespace FlightSim.FlightSimTest.UI
                 strname = tb_userName.Text;
 
                 this.Hide();
-                MatchAdminOperatForm frmSubjectOper = new MatchAdminOperatForm(_parm, strname, strAdminUser_id);
+                MatchAdminOperatForm adminOperatForm = new MatchAdminOperatForm(_parm, strname, strAdminUser_id);
                 // ShowDialog blocks until the management window closes; only then is this form
                 // closed.
-                frmSubjectOper.ShowDialog();
+                adminOperatForm.ShowDialog();
                 this.Close();
             }
             catch (Exception ex)
@@ -235,14 +235,14 @@ namespace FlightSim.FlightSimTest.UI
                     this.Invoke(new Action(() => {
 
                         string res = APIService.Instance.HttpGet(APIService.Instance.url_get_userinfo_by_card, this.Card_ID);
-                        var r = JsonConvert.DeserializeObject<CardUserInfoResponse>(res);
-                        if (r.errmsg != "OK")
+                        var cardInfo = JsonConvert.DeserializeObject<CardUserInfoResponse>(res);
+                        if (cardInfo.errmsg != "OK")
                         {
-                            MessageBox.Show(r.errmsg);
+                            MessageBox.Show(cardInfo.errmsg);
                         }
                         else
                         {
-                            if (r.data==null || r.data.Count==0)
+                            if (cardInfo.data==null || cardInfo.data.Count==0)
                             {
                                 MessageBox.Show("获取用户信息失败");
                             }
@@ -251,10 +251,10 @@ namespace FlightSim.FlightSimTest.UI
                                 // Clear focus before the text boxes are disabled.
                                 this.ActiveControl = null;
                                 // Only the first record returned for the card is used.
-                                var d = r.data[0];
-                                this.UserID = d.user_id;
+                                var cardUser = cardInfo.data[0];
+                                this.UserID = cardUser.user_id;
                                 // In card mode this text is later passed on as the display name.
-                                this.tb_userName.Text = d.yy_num;                                
+                                this.tb_userName.Text = cardUser.yy_num;                                
                                 this.tb_userName.Enabled = false;
                                 this.tb_Password.Enabled = false;
                                 this.panel1.Visible = true;
