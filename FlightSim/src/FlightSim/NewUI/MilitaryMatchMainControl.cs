@@ -38,7 +38,7 @@ namespace FlightSim.NewUI
         string upload_Item = "";
         private string[] _parm = null;
         public bool KeyBorad { get; set; }
-        FSMonitorLibrary.Data.KeyBordHook key = new FSMonitorLibrary.Data.KeyBordHook();
+        FSMonitorLibrary.Data.KeyBordHook keyboardHook = new FSMonitorLibrary.Data.KeyBordHook();
 
         /// <summary>
         /// parm must hold at least four entries: user id, contestant name, item id and the subject
@@ -137,17 +137,17 @@ namespace FlightSim.NewUI
                         return;
                     }
 
-                    var a = JsonConvert.DeserializeObject<MatchStartMonitorResponse>(ReturnMessage);
+                    var response = JsonConvert.DeserializeObject<MatchStartMonitorResponse>(ReturnMessage);
                     // Any errmsg other than "OK" cancels the start and shows the server's text.
-                    if (a.errmsg != "OK")
+                    if (response.errmsg != "OK")
                     {
-                        MessageBox.Show(a.errmsg);
+                        MessageBox.Show(response.errmsg);
                         return;
                     }
 
                     // tmt_id is sent back in every upload when this attempt ends, tying the result
                     // to this start.
-                    this.tmt_id = a.tmt_id;
+                    this.tmt_id = response.tmt_id;
 
 
 
@@ -177,7 +177,7 @@ namespace FlightSim.NewUI
                     // MatchStartMonitor blocks the Return button until End or ConFailed changes
                     // the status.
                     PublicService.programStatus = ProgramStatus.MatchStartMonitor;
-                    key.OnKeyDownEvent += hook_KeyDown;
+                    keyboardHook.OnKeyDownEvent += hook_KeyDown;
                     // Refreshes both attempt labels, and it may hide the forfeit link.
                     ShowExamScore();
                 }
@@ -226,14 +226,15 @@ namespace FlightSim.NewUI
                 // The five checks compare the log's own timestamps. Creation, last write and last
                 // access must lie within 30 seconds of one another, and creation and last write
                 // must both fall within the last 5 minutes. Example: a log created at 10:00:00 and
-                // written at 10:00:45 fails a; a log last written 6 minutes ago fails e1.
-                bool a = Math.Abs((f.CreationTime - f.LastWriteTime).TotalSeconds) <= 30;//文件创建时间和修改时间的差
-                bool b = Math.Abs((f.CreationTime - f.LastAccessTime).TotalSeconds) <= 30;//文件创建时间与访问时间的时间差
-                bool d = Math.Abs((f.LastWriteTime - f.LastAccessTime).TotalSeconds) <= 30;//文件访问时间与修改时间的时间差
+                // written at 10:00:45 fails createdNearLastWrite; a log last written 6 minutes ago fails
+                // writtenRecently.
+                bool createdNearLastWrite = Math.Abs((f.CreationTime - f.LastWriteTime).TotalSeconds) <= 30;//文件创建时间和修改时间的差
+                bool createdNearLastAccess = Math.Abs((f.CreationTime - f.LastAccessTime).TotalSeconds) <= 30;//文件创建时间与访问时间的时间差
+                bool writtenNearLastAccess = Math.Abs((f.LastWriteTime - f.LastAccessTime).TotalSeconds) <= 30;//文件访问时间与修改时间的时间差
                 // 5 * 60 is 300 seconds, measured against the local clock at the moment End is
                 // pressed.
-                bool c = Math.Abs((DateTime.Now - f.CreationTime).TotalSeconds) <= 5 * 60;//文件的创建时间与当前时间的时间差
-                bool e1 = Math.Abs((DateTime.Now - f.LastWriteTime).TotalSeconds) <= 5 * 60;//文件的修改时间与当前时间的时间差
+                bool createdRecently = Math.Abs((DateTime.Now - f.CreationTime).TotalSeconds) <= 5 * 60;//文件的创建时间与当前时间的时间差
+                bool writtenRecently = Math.Abs((DateTime.Now - f.LastWriteTime).TotalSeconds) <= 5 * 60;//文件的修改时间与当前时间的时间差
 
                 // Keyboard use is checked before the timestamps, so a key press during the attempt
                 // gives an invalid result even when the log passes every timestamp check.
@@ -257,14 +258,13 @@ namespace FlightSim.NewUI
                     o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
                     o1_1.Add(Subscore("无效原因", "中途有键盘输入", "", ""));
 
-                    JArray o1_2 = o1_1;
-                    o1.Add(new JProperty("subscore", o1_2));
+                    o1.Add(new JProperty("subscore", o1_1));
                     upload_Item = o1.ToString(Formatting.None);
 
                     UpLoadScore();
                     ShowExamScore();
                 }
-                else if (a && b && d && c && e1)
+                else if (createdNearLastWrite && createdNearLastAccess && writtenNearLastAccess && createdRecently && writtenRecently)
                 {
                     // Only this branch clears scoreList. The keyboard and log-anomaly branches add
                     // their rows after whatever the list already shows.
@@ -331,8 +331,7 @@ namespace FlightSim.NewUI
                     o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
                     o1_1.Add(Subscore("无效原因", "违规操作", "", ""));
 
-                    JArray o1_2 = o1_1;
-                    o1.Add(new JProperty("subscore", o1_2));
+                    o1.Add(new JProperty("subscore", o1_1));
                     upload_Item = o1.ToString(Formatting.None);
                     UpLoadScore();
                     ShowExamScore();
@@ -359,7 +358,7 @@ namespace FlightSim.NewUI
             // MatchStartMonitor is set.
             PublicService.programStatus = ProgramStatus.ExamEndMonitor;
             // The keyboard check attached at Start ends with the attempt.
-            key.OnKeyDownEvent -= hook_KeyDown;
+            keyboardHook.OnKeyDownEvent -= hook_KeyDown;
 
         }
 
@@ -386,7 +385,7 @@ namespace FlightSim.NewUI
                 // Both handlers are removed before navigating away, so the singleton event and the
                 // hook no longer call into this control.
                 PublicService.Instance.DeleteScoreEvent -= DeleteScore;
-                key.OnKeyDownEvent -= hook_KeyDown;
+                keyboardHook.OnKeyDownEvent -= hook_KeyDown;
             }
             catch (Exception)
             {
@@ -434,11 +433,11 @@ namespace FlightSim.NewUI
                     }
                     else
                     {
-                        var a = JsonConvert.DeserializeObject<MatchEndMonitorResponse>(Responseresult);
+                        var response = JsonConvert.DeserializeObject<MatchEndMonitorResponse>(Responseresult);
                         // Only errmsg "OK" counts as success; any other text is shown as is.
-                        if (a.errmsg != "OK")
+                        if (response.errmsg != "OK")
                         {
-                            MessageBox.Show(a.errmsg);
+                            MessageBox.Show(response.errmsg);
                             return;
                         }
                         MessageBox.Show("上传成功", "提示");
@@ -468,8 +467,8 @@ namespace FlightSim.NewUI
         private void bt_administrator_BtnClick(object sender, EventArgs e)
         {
             // ShowDialog is modal, so this screen waits until the referee login closes.
-            MatchAdminLoginForm a = new MatchAdminLoginForm(_parm);
-            a.ShowDialog();
+            MatchAdminLoginForm loginForm = new MatchAdminLoginForm(_parm);
+            loginForm.ShowDialog();
 
 
         }
@@ -712,7 +711,7 @@ namespace FlightSim.NewUI
                 // Encoding.Default on .NET Framework is the system ANSI code page, so the log is
                 // read with the machine's regional encoding.
                 string[] allLog = File.ReadAllLines(LA.getSocketFile(), System.Text.Encoding.Default);
-                int tmata = 0;
+                int hitTargetCount = 0;
                 // 第一行是列标题，所以要从1开始
                 for (int i = 1; i < allLog.Length - 1; i++)
                 {
@@ -778,57 +777,57 @@ namespace FlightSim.NewUI
                 subscore.Add(Subscore("地面目标#8", ba.IsTrigged("Unit #8") ? "触发" : "未触发", "", ""));
                 subscore.Add(Subscore("地面目标#9", ba.IsTrigged("Unit #9") ? "触发" : "未触发", "", ""));
                 subscore.Add(Subscore("地面目标#10", ba.IsTrigged("Unit #10") ? "触发" : "未触发", "", ""));
-                // tmata counts the triggered ground targets, Unit #1 to #10, each worth 10 points
+                // hitTargetCount counts the triggered ground targets, Unit #1 to #10, each worth 10 points
                 // below.
                 if (ba.IsTrigged("Unit #1"))
                 {
-                    tmata++;
+                    hitTargetCount++;
                 }
                 if (ba.IsTrigged("Unit #2"))
                 {
-                    tmata++;
+                    hitTargetCount++;
                 }
                 if (ba.IsTrigged("Unit #3"))
                 {
-                    tmata++;
+                    hitTargetCount++;
                 }
                 if (ba.IsTrigged("Unit #4"))
                 {
-                    tmata++;
+                    hitTargetCount++;
                 }
                 if (ba.IsTrigged("Unit #5"))
                 {
-                    tmata++;
+                    hitTargetCount++;
                 }
                 if (ba.IsTrigged("Unit #6"))
                 {
-                    tmata++;
+                    hitTargetCount++;
 
                 }
                 if (ba.IsTrigged("Unit #7"))
                 {
-                    tmata++;
+                    hitTargetCount++;
 
                 }
                 if (ba.IsTrigged("Unit #8"))
                 {
-                    tmata++;
+                    hitTargetCount++;
 
                 }
                 if (ba.IsTrigged("Unit #9"))
                 {
-                    tmata++;
+                    hitTargetCount++;
 
                 }
                 if (ba.IsTrigged("Unit #10"))
                 {
-                    tmata++;
+                    hitTargetCount++;
 
                 }
 
                 subscore.Add(Subscore("任务用时", totalTime.ToString(), "", ""));
                 // No destroyed target makes the attempt invalid, whatever the time.
-                if (tmata == 0)
+                if (hitTargetCount == 0)
                 {
                     subscore.Add(Subscore("总得分", "-1", "", ""));
                     JObject o1 = new JObject();
@@ -877,11 +876,11 @@ namespace FlightSim.NewUI
                 else
                 {
                     // Time bonus: 10 points at zero seconds, falling linearly to 0 at 1200
-                    // seconds. Example: 6 targets in 600 s gives t = 0.5, tt = 5, score 65. Past
-                    // 1200 s the bonus turns negative.
-                    double t = 1 - (totalTime / 1200);
-                    double tt = t * 10;
-                    subscore.Add(Subscore("总得分", (tmata * 10 + tt).ToString(), "", ""));
+                    // seconds. Example: 6 targets in 600 s gives timeFraction = 0.5, timeBonus = 5, score
+                    // 65. Past 1200 s the bonus turns negative.
+                    double timeFraction = 1 - (totalTime / 1200);
+                    double timeBonus = timeFraction * 10;
+                    subscore.Add(Subscore("总得分", (hitTargetCount * 10 + timeBonus).ToString(), "", ""));
 
                     JObject o1 = new JObject();
                     o1.Add("appid", PublicService.appid);
@@ -889,7 +888,7 @@ namespace FlightSim.NewUI
                     o1.Add("tei_id", PublicService.tei_id);
                     o1.Add("report_id", APIService.Instance.report_id);
                     o1.Add("item_id", _itemid);
-                    o1.Add("score", (tmata * 10 + tt).ToString());
+                    o1.Add("score", (hitTargetCount * 10 + timeBonus).ToString());
                     // time_spent goes out as a JSON number here, unlike the string values used in
                     // the invalid branches.
                     o1.Add("time_spent", ba.TotalTime);
@@ -988,7 +987,7 @@ namespace FlightSim.NewUI
             else
             {
                 string[] allLog = File.ReadAllLines(LA.getSocketFile(), System.Text.Encoding.Default);
-                double score = 0.0;
+                double penaltyTime = 0.0;
                 double bonusTime = 0.0;
                 // 第一行是列标题，所以要从1开始
                 for (int i = 1; i < allLog.Length - 1; i++)
@@ -1053,11 +1052,11 @@ namespace FlightSim.NewUI
                 // Overspeed penalties are added as seconds: 120 for take-off, 300 for landing.
                 if (ba.IsTrigged("takeoffOverSpeed"))
                 {
-                    score += 120;
+                    penaltyTime += 120;
                 }
                 if (ba.IsTrigged("LandingOverSpeed"))
                 {
-                    score += 300;
+                    penaltyTime += 300;
                 }
 
 
@@ -1092,15 +1091,15 @@ namespace FlightSim.NewUI
                     // Result = time + penalties - bonus. Example: 300 s with a take-off overspeed
                     // and both hidden points gives 300 + 120 - 15 = 405. The same value goes into
                     // both score and time_spent.
-                    subscore.Add(Subscore("总得分", (totalTime + score - bonusTime).ToString(), "", ""));
+                    subscore.Add(Subscore("总得分", (totalTime + penaltyTime - bonusTime).ToString(), "", ""));
                     JObject o1 = new JObject();
                     o1.Add("appid", PublicService.appid);
                     o1.Add("userID", _userid);
                     o1.Add("tei_id", PublicService.tei_id);
                     o1.Add("report_id", APIService.Instance.report_id);
                     o1.Add("item_id", _itemid);
-                    o1.Add("score", (totalTime + score - bonusTime).ToString());
-                    o1.Add("time_spent", (totalTime + score - bonusTime).ToString());
+                    o1.Add("score", (totalTime + penaltyTime - bonusTime).ToString());
+                    o1.Add("time_spent", (totalTime + penaltyTime - bonusTime).ToString());
                     o1.Add("iscrash", "0");
                     o1.Add("remark", "完成");
                     o1.Add("tmt_id", tmt_id);
@@ -1174,7 +1173,7 @@ namespace FlightSim.NewUI
             else
             {
                 string[] allLog = File.ReadAllLines(LA.getSocketFile(), System.Text.Encoding.Default);
-                double score = 0.0;
+                double penaltyTime = 0.0;
                 double bonusTime = 0.0;
                 // 第一行是列标题，所以要从1开始
                 for (int i = 1; i < allLog.Length - 1; i++)
@@ -1220,17 +1219,17 @@ namespace FlightSim.NewUI
                 subscore.Add(Subscore("触发点3", ba.IsTrigged("Pilot #3") ? "触发" : "未触发", "", ""));
                 if (ba.IsTrigged("takeoffOverSpeed"))
                 {
-                    score += 120;
+                    penaltyTime += 120;
                 }
                 if (ba.IsTrigged("landingOverSpeed"))
                 {
-                    score += 300;
+                    penaltyTime += 300;
                 }
 
                 subscore.Add(Subscore("着舰用时", totalTime.ToString(), "", ""));
                 // The penalty total is listed on its own, so the referee can see how much of the
                 // result is penalty.
-                subscore.Add(Subscore("处罚时间", score.ToString(), "", ""));
+                subscore.Add(Subscore("处罚时间", penaltyTime.ToString(), "", ""));
                 // Both Pilot #2 and Pilot #3 must be triggered for a valid result.
                 if (!ba.IsTrigged("Pilot #2") || !ba.IsTrigged("Pilot #3"))
                 {
@@ -1259,15 +1258,15 @@ namespace FlightSim.NewUI
                 {
                     // bonusTime is never raised in this routine, so the result is time +
                     // penalties. Example: 250 s with a landing overspeed gives 550.
-                    subscore.Add(Subscore("总得分", (totalTime + score - bonusTime).ToString(), "", ""));
+                    subscore.Add(Subscore("总得分", (totalTime + penaltyTime - bonusTime).ToString(), "", ""));
                     JObject o1 = new JObject();
                     o1.Add("appid", PublicService.appid);
                     o1.Add("userID", _userid);
                     o1.Add("tei_id", PublicService.tei_id);
                     o1.Add("report_id", APIService.Instance.report_id);
                     o1.Add("item_id", _itemid);
-                    o1.Add("score", (totalTime + score - bonusTime).ToString());
-                    o1.Add("time_spent", (totalTime + score - bonusTime).ToString());
+                    o1.Add("score", (totalTime + penaltyTime - bonusTime).ToString());
+                    o1.Add("time_spent", (totalTime + penaltyTime - bonusTime).ToString());
                     o1.Add("iscrash", "0");
                     o1.Add("remark", "完成");
                     o1.Add("tmt_id", tmt_id);
@@ -1475,7 +1474,7 @@ namespace FlightSim.NewUI
                 // Columns: display name, trigger name, text when triggered, text when not, points.
                 // Targets give at most 4 × 10 + 2 × 20 = 80. The parking trigger, Unit #52, is
                 // worth 0 but is required below.
-                string[][] array = new string[][]
+                string[][] targets = new string[][]
                     {
                         new string[]{ "M192地空导弹发射车-1", "Unit #2", "击毁", "未击毁", "10" },
                         new string[]{ "M192地空导弹发射车-2", "Unit #3", "击毁", "未击毁", "10" },
@@ -1515,18 +1514,18 @@ namespace FlightSim.NewUI
                     "0"
                 }
             };
-                int xx = 0;
-                foreach (string[] j in array)
+                int targetScore = 0;
+                foreach (string[] target in targets)
                 {
-                    subscore.Add(Subscore(j[0], ba.IsTrigged(j[1]) ? j[2] : j[3], "", ""));
-                    if (ba.IsTrigged(j[1]))
+                    subscore.Add(Subscore(target[0], ba.IsTrigged(target[1]) ? target[2] : target[3], "", ""));
+                    if (ba.IsTrigged(target[1]))
                     {
                         // The points column is parsed with int.Parse, so it must stay a whole
                         // number.
-                        xx += int.Parse(j[4]);
+                        targetScore += int.Parse(target[4]);
                     }
                 }
-                subscore.Add(Subscore("击中目标得分", (xx).ToString(), "", ""));
+                subscore.Add(Subscore("击中目标得分", targetScore.ToString(), "", ""));
                 subscore.Add(Subscore("着陆用时", totalTime.ToString(), "", ""));
                 // Without the parking trigger the attempt is invalid, even if targets were hit.
                 if (!ba.IsTrigged("Unit #52"))
@@ -1562,14 +1561,14 @@ namespace FlightSim.NewUI
                 double taskScore = 30.0 * ((900.0 - usetime) / 900.0);
                 subscore.Add(Subscore("任务用时", usetime.ToString(), "", ""));
                 subscore.Add(Subscore("任务得分", taskScore.ToString(), "", ""));
-                subscore.Add(Subscore("总得分", (xx + taskScore).ToString(), "", ""));
+                subscore.Add(Subscore("总得分", (targetScore + taskScore).ToString(), "", ""));
                 JObject o11 = new JObject();
                 o11.Add("appid", PublicService.appid);
                 o11.Add("userID", this._userid);
                 o11.Add("report_id", APIService.Instance.report_id);
                 o11.Add("tei_id", PublicService.tei_id);
                 o11.Add("item_id", this._itemid);
-                o11.Add("score", (xx + taskScore).ToString());
+                o11.Add("score", (targetScore + taskScore).ToString());
                 o11.Add("time_spent", usetime.ToString());
                 o11.Add("iscrash", "0");
                 o11.Add("remark", "完成");
@@ -1684,7 +1683,7 @@ namespace FlightSim.NewUI
                 }
                 // Ten 2-point and ten 2-point targets plus ten 10-point targets give at most 8 +
                 // 20 + 100 = 128. The parking trigger, Unit #116, is worth 0 but is required.
-                string[][] array = new string[][]
+                string[][] targets = new string[][]
                     {
                         new string[]{ "冰雹-1", "Unit #1", "击毁", "未击毁", "2" },
                         new string[]{ "冰雹-2", "Unit #2", "击毁", "未击毁", "2" },
@@ -1796,17 +1795,17 @@ namespace FlightSim.NewUI
                     "未触发",
                     "0"
                         }};
-                int tttt = 0;
-                foreach (string[] j in array)
+                int targetScore = 0;
+                foreach (string[] target in targets)
                 {
-                    subscore.Add(Subscore(j[0], ba.IsTrigged(j[1]) ? j[2] : j[3], "", ""));
-                    if (ba.IsTrigged(j[1]))
+                    subscore.Add(Subscore(target[0], ba.IsTrigged(target[1]) ? target[2] : target[3], "", ""));
+                    if (ba.IsTrigged(target[1]))
                     {
-                        tttt += int.Parse(j[4]);
+                        targetScore += int.Parse(target[4]);
                     }
                 }
 
-                subscore.Add(Subscore("击中目标得分", (tttt).ToString(), "", ""));
+                subscore.Add(Subscore("击中目标得分", targetScore.ToString(), "", ""));
                 subscore.Add(Subscore("着陆用时", totalTime.ToString(), "", ""));
                 // Without the parking trigger the attempt is invalid, even if targets were hit.
                 if (!ba.IsTrigged("Unit #116"))
@@ -1841,14 +1840,14 @@ namespace FlightSim.NewUI
                     double taskScore = 30.0 * ((900.0 - usetime) / 900.0);
                     subscore.Add(Subscore("任务用时", usetime.ToString(), "", ""));
                     subscore.Add(Subscore("任务得分", taskScore.ToString(), "", ""));
-                    subscore.Add(Subscore("总得分", (tttt + taskScore).ToString(), "", ""));
+                    subscore.Add(Subscore("总得分", (targetScore + taskScore).ToString(), "", ""));
                     JObject o11 = new JObject();
                     o11.Add("appid", PublicService.appid);
                     o11.Add("userID", this._userid);
                     o11.Add("report_id", APIService.Instance.report_id);
                     o11.Add("tei_id", PublicService.tei_id);
                     o11.Add("item_id", this._itemid);
-                    o11.Add("score", (tttt + taskScore).ToString());
+                    o11.Add("score", (targetScore + taskScore).ToString());
                     o11.Add("time_spent", usetime.ToString());
                     o11.Add("iscrash", "0");
                     o11.Add("remark", "完成");
@@ -1942,7 +1941,7 @@ namespace FlightSim.NewUI
             else
             {
                 string[] allLog = File.ReadAllLines(LA.getSocketFile(), System.Text.Encoding.Default);
-                double score = 0.0;
+                double penaltyTime = 0.0;
                 double bonusTime = 0.0;
                 // 第一行是列标题，所以要从1开始
                 for (int i = 1; i < allLog.Length - 1; i++)
@@ -2007,11 +2006,11 @@ namespace FlightSim.NewUI
                 }
                 if (ba.IsTrigged("takeoffOverSpeed"))
                 {
-                    score += 120;
+                    penaltyTime += 120;
                 }
                 if (ba.IsTrigged("LandingOverSpeed"))
                 {
-                    score += 300;
+                    penaltyTime += 300;
                 }
                 subscore.Add(Subscore("着舰用时", totalTime.ToString(), "", ""));
                 // All of Point #2 to Point #8 are required for a valid result.
@@ -2041,15 +2040,15 @@ namespace FlightSim.NewUI
                 {
                     // Result = time + penalties - bonus. Example: 280 s with no overspeed and both
                     // hidden points gives 265.
-                    subscore.Add(Subscore("总得分", (totalTime + score - bonusTime).ToString(), "", ""));
+                    subscore.Add(Subscore("总得分", (totalTime + penaltyTime - bonusTime).ToString(), "", ""));
                     JObject o1 = new JObject();
                     o1.Add("appid", PublicService.appid);
                     o1.Add("userID", _userid);
                     o1.Add("report_id", APIService.Instance.report_id);
                     o1.Add("tei_id", PublicService.tei_id);
                     o1.Add("item_id", _itemid);
-                    o1.Add("score", (totalTime + score - bonusTime).ToString());
-                    o1.Add("time_spent", (totalTime + score - bonusTime).ToString());
+                    o1.Add("score", (totalTime + penaltyTime - bonusTime).ToString());
+                    o1.Add("time_spent", (totalTime + penaltyTime - bonusTime).ToString());
                     o1.Add("iscrash", "0");
                     o1.Add("remark", "完成");
                     o1.Add("tmt_id", tmt_id);
