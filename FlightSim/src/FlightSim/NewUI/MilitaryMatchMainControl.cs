@@ -241,25 +241,25 @@ namespace FlightSim.NewUI
                 if (KeyBorad)
                 {
 
-                    JObject o1 = new JObject();
-                    o1.Add("appid", PublicService.appid);
-                    o1.Add("userID", _userid);
-                    o1.Add("report_id", APIService.Instance.report_id);
-                    o1.Add("tei_id", PublicService.tei_id);
-                    o1.Add("item_id", _itemid);
-                    o1.Add("score", "-1");
-                    o1.Add("time_spent", "-1");
+                    JObject upload = new JObject();
+                    upload.Add("appid", PublicService.appid);
+                    upload.Add("userID", _userid);
+                    upload.Add("report_id", APIService.Instance.report_id);
+                    upload.Add("tei_id", PublicService.tei_id);
+                    upload.Add("item_id", _itemid);
+                    upload.Add("score", "-1");
+                    upload.Add("time_spent", "-1");
                     // iscrash "2" together with score and time_spent "-1" is the marker for an
                     // invalid result. ShowExamScore shows it as a violation.
-                    o1.Add("iscrash", "2");
-                    o1.Add("remark", "违规操作");
-                    o1.Add("tmt_id", tmt_id);
-                    JArray o1_1 = new JArray();
-                    o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                    o1_1.Add(Subscore("无效原因", "中途有键盘输入", "", ""));
+                    upload.Add("iscrash", "2");
+                    upload.Add("remark", "违规操作");
+                    upload.Add("tmt_id", tmt_id);
+                    JArray invalidSubscore = new JArray();
+                    invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                    invalidSubscore.Add(Subscore("无效原因", "中途有键盘输入", "", ""));
 
-                    o1.Add(new JProperty("subscore", o1_1));
-                    upload_Item = o1.ToString(Formatting.None);
+                    upload.Add(new JProperty("subscore", invalidSubscore));
+                    upload_Item = upload.ToString(Formatting.None);
 
                     UpLoadScore();
                     ShowExamScore();
@@ -316,23 +316,23 @@ namespace FlightSim.NewUI
                 {
                     MessageBox.Show("log文件状态异常！");
 
-                    JObject o1 = new JObject();
-                    o1.Add("appid", PublicService.appid);
-                    o1.Add("userID", _userid);
-                    o1.Add("report_id", APIService.Instance.report_id);
-                    o1.Add("tei_id", PublicService.tei_id);
-                    o1.Add("item_id", _itemid);
-                    o1.Add("score", "-1");
-                    o1.Add("time_spent", "-1");
-                    o1.Add("iscrash", "2");
-                    o1.Add("remark", "违规操作");
-                    o1.Add("tmt_id", tmt_id);
-                    JArray o1_1 = new JArray();
-                    o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                    o1_1.Add(Subscore("无效原因", "违规操作", "", ""));
+                    JObject upload = new JObject();
+                    upload.Add("appid", PublicService.appid);
+                    upload.Add("userID", _userid);
+                    upload.Add("report_id", APIService.Instance.report_id);
+                    upload.Add("tei_id", PublicService.tei_id);
+                    upload.Add("item_id", _itemid);
+                    upload.Add("score", "-1");
+                    upload.Add("time_spent", "-1");
+                    upload.Add("iscrash", "2");
+                    upload.Add("remark", "违规操作");
+                    upload.Add("tmt_id", tmt_id);
+                    JArray invalidSubscore = new JArray();
+                    invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                    invalidSubscore.Add(Subscore("无效原因", "违规操作", "", ""));
 
-                    o1.Add(new JProperty("subscore", o1_1));
-                    upload_Item = o1.ToString(Formatting.None);
+                    upload.Add(new JProperty("subscore", invalidSubscore));
+                    upload_Item = upload.ToString(Formatting.None);
                     UpLoadScore();
                     ShowExamScore();
 
@@ -626,11 +626,11 @@ namespace FlightSim.NewUI
         /// <param name="_Score"></param>
         public JObject Subscore(string _Name, string _ActualData, string _ScoreValue, string _Score)
         {
-            JObject o1 = new JObject();
-            o1.Add("name", _Name);
-            o1.Add("actual_data", _ActualData);
-            o1.Add("score_value", _ScoreValue);
-            o1.Add("score", _Score);
+            JObject row = new JObject();
+            row.Add("name", _Name);
+            row.Add("actual_data", _ActualData);
+            row.Add("score_value", _ScoreValue);
+            row.Add("score", _Score);
 
             ListViewItem lvi = new ListViewItem();
             lvi.Text = _Name;
@@ -638,7 +638,7 @@ namespace FlightSim.NewUI
             lvi.SubItems.Add(_ScoreValue + "/" + _Score);
             scoreList.Items.Add(lvi);
 
-            return o1;
+            return row;
 
 
         }
@@ -667,43 +667,43 @@ namespace FlightSim.NewUI
             // whatever IsVaild would say.
             if (ba.IsCrash())
             {
-                JObject o1 = new JObject();
-                o1.Add("appid", PublicService.appid);
-                o1.Add("userID", _userid);
-                o1.Add("report_id", APIService.Instance.report_id);
-                o1.Add("tei_id", PublicService.tei_id);
-                o1.Add("item_id", _itemid);
-                o1.Add("score", "-1");
-                o1.Add("time_spent", "-1");
+                JObject upload = new JObject();
+                upload.Add("appid", PublicService.appid);
+                upload.Add("userID", _userid);
+                upload.Add("report_id", APIService.Instance.report_id);
+                upload.Add("tei_id", PublicService.tei_id);
+                upload.Add("item_id", _itemid);
+                upload.Add("score", "-1");
+                upload.Add("time_spent", "-1");
                 // iscrash "1" marks a crash, and it is shown as 坠机 in ShowExamScore.
-                o1.Add("iscrash", "1");
-                o1.Add("remark", "坠毁");
-                o1.Add("tmt_id", tmt_id);
+                upload.Add("iscrash", "1");
+                upload.Add("remark", "坠毁");
+                upload.Add("tmt_id", tmt_id);
                 subscore.Add(Subscore("成绩有效", "否", "1", "0"));
                 subscore.Add(Subscore("无效原因", "坠毁", "", ""));
-                o1.Add(new JProperty("subscore", subscore));
-                upload_Item = o1.ToString(Formatting.None);
+                upload.Add(new JProperty("subscore", subscore));
+                upload_Item = upload.ToString(Formatting.None);
                 UpLoadScore();
             }
             else if (!ba.IsVaild())
             {
-                JObject o1 = new JObject();
-                o1.Add("appid", PublicService.appid);
-                o1.Add("userID", _userid);
-                o1.Add("report_id", APIService.Instance.report_id);
-                o1.Add("tei_id", PublicService.tei_id);
-                o1.Add("item_id", _itemid);
-                o1.Add("score", "-1");
-                o1.Add("time_spent", "-1");
-                o1.Add("iscrash", "2");
-                o1.Add("remark", "未检测到有效落地或有效起飞");
-                o1.Add("tmt_id", tmt_id);
-                JArray o1_1 = new JArray();
-                o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                o1_1.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
+                JObject upload = new JObject();
+                upload.Add("appid", PublicService.appid);
+                upload.Add("userID", _userid);
+                upload.Add("report_id", APIService.Instance.report_id);
+                upload.Add("tei_id", PublicService.tei_id);
+                upload.Add("item_id", _itemid);
+                upload.Add("score", "-1");
+                upload.Add("time_spent", "-1");
+                upload.Add("iscrash", "2");
+                upload.Add("remark", "未检测到有效落地或有效起飞");
+                upload.Add("tmt_id", tmt_id);
+                JArray invalidSubscore = new JArray();
+                invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                invalidSubscore.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
 
-                o1.Add(new JProperty("subscore", o1_1));
-                upload_Item = o1.ToString(Formatting.None);
+                upload.Add(new JProperty("subscore", invalidSubscore));
+                upload_Item = upload.ToString(Formatting.None);
                 UpLoadScore();
             }
             else
@@ -724,25 +724,25 @@ namespace FlightSim.NewUI
                     // uploaded with iscrash "1" and the method returns at the first such pair.
                     if (Helper.getDistance(Convert.ToDouble(linei[8]), Convert.ToDouble(linei[7]), Convert.ToDouble(linej[8]), Convert.ToDouble(linej[7])) >= 1000)
                     {
-                        JObject o1 = new JObject();
-                        o1.Add("appid", PublicService.appid);
-                        o1.Add("userID", _userid);
-                        o1.Add("report_id", APIService.Instance.report_id);
-                        o1.Add("tei_id", PublicService.tei_id);
-                        o1.Add("item_id", _itemid);
-                        o1.Add("score", "-1");
-                        o1.Add("time_spent", "-1");
-                        o1.Add("iscrash", "1");
-                        o1.Add("remark", "经纬度数据跳变");
-                        o1.Add("tmt_id", tmt_id);
+                        JObject upload = new JObject();
+                        upload.Add("appid", PublicService.appid);
+                        upload.Add("userID", _userid);
+                        upload.Add("report_id", APIService.Instance.report_id);
+                        upload.Add("tei_id", PublicService.tei_id);
+                        upload.Add("item_id", _itemid);
+                        upload.Add("score", "-1");
+                        upload.Add("time_spent", "-1");
+                        upload.Add("iscrash", "1");
+                        upload.Add("remark", "经纬度数据跳变");
+                        upload.Add("tmt_id", tmt_id);
 
 
-                        JArray o1_1 = new JArray();
-                        o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                        o1_1.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
+                        JArray invalidSubscore = new JArray();
+                        invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                        invalidSubscore.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
 
-                        o1.Add(new JProperty("subscore", o1_1));
-                        upload_Item = o1.ToString(Formatting.None);
+                        upload.Add(new JProperty("subscore", invalidSubscore));
+                        upload_Item = upload.ToString(Formatting.None);
                         UpLoadScore();
                         return;
                     }
@@ -830,47 +830,47 @@ namespace FlightSim.NewUI
                 if (hitTargetCount == 0)
                 {
                     subscore.Add(Subscore("总得分", "-1", "", ""));
-                    JObject o1 = new JObject();
-                    o1.Add("appid", PublicService.appid);
-                    o1.Add("userID", _userid);
-                    o1.Add("tei_id", PublicService.tei_id);
-                    o1.Add("report_id", APIService.Instance.report_id);
-                    o1.Add("item_id", _itemid);
-                    o1.Add("score", "-1");
-                    o1.Add("time_spent", "-1");
-                    o1.Add("iscrash", "2");
-                    o1.Add("remark", "未摧毁任意一个地面目标");
-                    o1.Add("tmt_id", tmt_id);
-                    JArray o1_1 = new JArray();
-                    o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                    o1_1.Add(Subscore("总得分", "-1", "", ""));
-                    o1_1.Add(Subscore("无效原因", "未摧毁任意一个地面目标", "", ""));
+                    JObject upload = new JObject();
+                    upload.Add("appid", PublicService.appid);
+                    upload.Add("userID", _userid);
+                    upload.Add("tei_id", PublicService.tei_id);
+                    upload.Add("report_id", APIService.Instance.report_id);
+                    upload.Add("item_id", _itemid);
+                    upload.Add("score", "-1");
+                    upload.Add("time_spent", "-1");
+                    upload.Add("iscrash", "2");
+                    upload.Add("remark", "未摧毁任意一个地面目标");
+                    upload.Add("tmt_id", tmt_id);
+                    JArray invalidSubscore = new JArray();
+                    invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                    invalidSubscore.Add(Subscore("总得分", "-1", "", ""));
+                    invalidSubscore.Add(Subscore("无效原因", "未摧毁任意一个地面目标", "", ""));
 
-                    o1.Add(new JProperty("subscore", subscore));
-                    upload_Item = o1.ToString(Formatting.None);
+                    upload.Add(new JProperty("subscore", subscore));
+                    upload_Item = upload.ToString(Formatting.None);
                     UpLoadScore();
                 }
                 else if (ba.dTimeHit() <= 0.3)
                 {
                     subscore.Add(Subscore("总得分", "-1", "", ""));
-                    JObject o1 = new JObject();
-                    o1.Add("appid", PublicService.appid);
-                    o1.Add("userID", _userid);
-                    o1.Add("tei_id", PublicService.tei_id);
-                    o1.Add("report_id", APIService.Instance.report_id);
-                    o1.Add("item_id", _itemid);
-                    o1.Add("score", "-1");
-                    o1.Add("time_spent", "-1");
-                    o1.Add("iscrash", "2");
-                    o1.Add("remark", "检测到非法修改");
-                    o1.Add("tmt_id", tmt_id);
-                    JArray o1_1 = new JArray();
-                    o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                    o1_1.Add(Subscore("总得分", "-1", "", ""));
-                    o1_1.Add(Subscore("无效原因", "检测到非法修改", "", ""));
+                    JObject upload = new JObject();
+                    upload.Add("appid", PublicService.appid);
+                    upload.Add("userID", _userid);
+                    upload.Add("tei_id", PublicService.tei_id);
+                    upload.Add("report_id", APIService.Instance.report_id);
+                    upload.Add("item_id", _itemid);
+                    upload.Add("score", "-1");
+                    upload.Add("time_spent", "-1");
+                    upload.Add("iscrash", "2");
+                    upload.Add("remark", "检测到非法修改");
+                    upload.Add("tmt_id", tmt_id);
+                    JArray invalidSubscore = new JArray();
+                    invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                    invalidSubscore.Add(Subscore("总得分", "-1", "", ""));
+                    invalidSubscore.Add(Subscore("无效原因", "检测到非法修改", "", ""));
 
-                    o1.Add(new JProperty("subscore", subscore));
-                    upload_Item = o1.ToString(Formatting.None);
+                    upload.Add(new JProperty("subscore", subscore));
+                    upload_Item = upload.ToString(Formatting.None);
                     UpLoadScore();
                 }
                 else
@@ -882,21 +882,21 @@ namespace FlightSim.NewUI
                     double timeBonus = timeFraction * 10;
                     subscore.Add(Subscore("总得分", (hitTargetCount * 10 + timeBonus).ToString(), "", ""));
 
-                    JObject o1 = new JObject();
-                    o1.Add("appid", PublicService.appid);
-                    o1.Add("userID", _userid);
-                    o1.Add("tei_id", PublicService.tei_id);
-                    o1.Add("report_id", APIService.Instance.report_id);
-                    o1.Add("item_id", _itemid);
-                    o1.Add("score", (hitTargetCount * 10 + timeBonus).ToString());
+                    JObject upload = new JObject();
+                    upload.Add("appid", PublicService.appid);
+                    upload.Add("userID", _userid);
+                    upload.Add("tei_id", PublicService.tei_id);
+                    upload.Add("report_id", APIService.Instance.report_id);
+                    upload.Add("item_id", _itemid);
+                    upload.Add("score", (hitTargetCount * 10 + timeBonus).ToString());
                     // time_spent goes out as a JSON number here, unlike the string values used in
                     // the invalid branches.
-                    o1.Add("time_spent", ba.TotalTime);
-                    o1.Add("iscrash", "0");
-                    o1.Add("remark", "完成");
-                    o1.Add("tmt_id", tmt_id);
-                    o1.Add(new JProperty("subscore", subscore));
-                    upload_Item = o1.ToString(Formatting.None);
+                    upload.Add("time_spent", ba.TotalTime);
+                    upload.Add("iscrash", "0");
+                    upload.Add("remark", "完成");
+                    upload.Add("tmt_id", tmt_id);
+                    upload.Add(new JProperty("subscore", subscore));
+                    upload_Item = upload.ToString(Formatting.None);
 
                     UpLoadScore();
 
@@ -927,61 +927,61 @@ namespace FlightSim.NewUI
             // when the flight also crashed.
             if (ba.IsTrigged("D #4"))
             {
-                JObject o1 = new JObject();
-                o1.Add("appid", PublicService.appid);
-                o1.Add("userID", _userid);
-                o1.Add("report_id", APIService.Instance.report_id);
-                o1.Add("tei_id", PublicService.tei_id);
-                o1.Add("item_id", _itemid);
-                o1.Add("score", "-1");
-                o1.Add("time_spent", "-1");
-                o1.Add("iscrash", "4");
-                o1.Add("remark", "超时");
-                o1.Add("tmt_id", tmt_id);
+                JObject upload = new JObject();
+                upload.Add("appid", PublicService.appid);
+                upload.Add("userID", _userid);
+                upload.Add("report_id", APIService.Instance.report_id);
+                upload.Add("tei_id", PublicService.tei_id);
+                upload.Add("item_id", _itemid);
+                upload.Add("score", "-1");
+                upload.Add("time_spent", "-1");
+                upload.Add("iscrash", "4");
+                upload.Add("remark", "超时");
+                upload.Add("tmt_id", tmt_id);
                 subscore.Add(Subscore("成绩有效", "否", "1", "0"));
                 subscore.Add(Subscore("无效原因", "超时", "", ""));
-                o1.Add(new JProperty("subscore", subscore));
-                upload_Item = o1.ToString(Formatting.None);
+                upload.Add(new JProperty("subscore", subscore));
+                upload_Item = upload.ToString(Formatting.None);
                 UpLoadScore();
             }
             else if (ba.IsCrash())
             {
-                JObject o1 = new JObject();
-                o1.Add("appid", PublicService.appid);
-                o1.Add("userID", _userid);
-                o1.Add("report_id", APIService.Instance.report_id);
-                o1.Add("tei_id", PublicService.tei_id);
-                o1.Add("item_id", _itemid);
-                o1.Add("score", "-1");
-                o1.Add("time_spent", "-1");
-                o1.Add("iscrash", "1");
-                o1.Add("remark", "坠毁");
-                o1.Add("tmt_id", tmt_id);
+                JObject upload = new JObject();
+                upload.Add("appid", PublicService.appid);
+                upload.Add("userID", _userid);
+                upload.Add("report_id", APIService.Instance.report_id);
+                upload.Add("tei_id", PublicService.tei_id);
+                upload.Add("item_id", _itemid);
+                upload.Add("score", "-1");
+                upload.Add("time_spent", "-1");
+                upload.Add("iscrash", "1");
+                upload.Add("remark", "坠毁");
+                upload.Add("tmt_id", tmt_id);
                 subscore.Add(Subscore("成绩有效", "否", "1", "0"));
                 subscore.Add(Subscore("无效原因", "坠毁", "", ""));
-                o1.Add(new JProperty("subscore", subscore));
-                upload_Item = o1.ToString(Formatting.None);
+                upload.Add(new JProperty("subscore", subscore));
+                upload_Item = upload.ToString(Formatting.None);
                 UpLoadScore();
             }
             else if (!ba.IsVaild())
             {
-                JObject o1 = new JObject();
-                o1.Add("appid", PublicService.appid);
-                o1.Add("userID", _userid);
-                o1.Add("report_id", APIService.Instance.report_id);
-                o1.Add("tei_id", PublicService.tei_id);
-                o1.Add("item_id", _itemid);
-                o1.Add("score", "-1");
-                o1.Add("time_spent", "-1");
-                o1.Add("iscrash", "2");
-                o1.Add("remark", "未检测到有效落地或有效起飞");
-                o1.Add("tmt_id", tmt_id);
-                JArray o1_1 = new JArray();
-                o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                o1_1.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
+                JObject upload = new JObject();
+                upload.Add("appid", PublicService.appid);
+                upload.Add("userID", _userid);
+                upload.Add("report_id", APIService.Instance.report_id);
+                upload.Add("tei_id", PublicService.tei_id);
+                upload.Add("item_id", _itemid);
+                upload.Add("score", "-1");
+                upload.Add("time_spent", "-1");
+                upload.Add("iscrash", "2");
+                upload.Add("remark", "未检测到有效落地或有效起飞");
+                upload.Add("tmt_id", tmt_id);
+                JArray invalidSubscore = new JArray();
+                invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                invalidSubscore.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
 
-                o1.Add(new JProperty("subscore", o1_1));
-                upload_Item = o1.ToString(Formatting.None);
+                upload.Add(new JProperty("subscore", invalidSubscore));
+                upload_Item = upload.ToString(Formatting.None);
                 UpLoadScore();
             }
             else
@@ -997,25 +997,25 @@ namespace FlightSim.NewUI
 
                     if (Helper.getDistance(Convert.ToDouble(linei[8]), Convert.ToDouble(linei[7]), Convert.ToDouble(linej[8]), Convert.ToDouble(linej[7])) >= 1000)
                     {
-                        JObject o1 = new JObject();
-                        o1.Add("appid", PublicService.appid);
-                        o1.Add("userID", _userid);
-                        o1.Add("report_id", APIService.Instance.report_id);
-                        o1.Add("tei_id", PublicService.tei_id);
-                        o1.Add("item_id", _itemid);
-                        o1.Add("score", "-1");
-                        o1.Add("time_spent", "-1");
-                        o1.Add("iscrash", "1");
-                        o1.Add("remark", "经纬度数据跳变");
-                        o1.Add("tmt_id", tmt_id);
+                        JObject upload = new JObject();
+                        upload.Add("appid", PublicService.appid);
+                        upload.Add("userID", _userid);
+                        upload.Add("report_id", APIService.Instance.report_id);
+                        upload.Add("tei_id", PublicService.tei_id);
+                        upload.Add("item_id", _itemid);
+                        upload.Add("score", "-1");
+                        upload.Add("time_spent", "-1");
+                        upload.Add("iscrash", "1");
+                        upload.Add("remark", "经纬度数据跳变");
+                        upload.Add("tmt_id", tmt_id);
 
 
-                        JArray o1_1 = new JArray();
-                        o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                        o1_1.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
+                        JArray invalidSubscore = new JArray();
+                        invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                        invalidSubscore.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
 
-                        o1.Add(new JProperty("subscore", o1_1));
-                        upload_Item = o1.ToString(Formatting.None);
+                        upload.Add(new JProperty("subscore", invalidSubscore));
+                        upload_Item = upload.ToString(Formatting.None);
                         UpLoadScore();
                         return;
                     }
@@ -1066,24 +1066,24 @@ namespace FlightSim.NewUI
                 if (!ba.IsTrigged("AP #2") || !ba.IsTrigged("AP#3") || !ba.IsTrigged("AP #4") || !ba.IsTrigged("AP #5") || !ba.IsTrigged("AP #6") || !ba.IsTrigged("AP #7") || !ba.IsTrigged("AP #8"))
                 {
                     subscore.Add(Subscore("总得分", "-1", "", ""));
-                    JObject o1 = new JObject();
-                    o1.Add("appid", PublicService.appid);
-                    o1.Add("userID", _userid);
-                    o1.Add("tei_id", PublicService.tei_id);
-                    o1.Add("report_id", APIService.Instance.report_id);
-                    o1.Add("item_id", _itemid);
-                    o1.Add("score", "-1");
-                    o1.Add("time_spent", "-1");
-                    o1.Add("iscrash", "2");
-                    o1.Add("remark", "未经过触发点");
-                    o1.Add("tmt_id", tmt_id);
-                    JArray o1_1 = new JArray();
-                    o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                    o1_1.Add(Subscore("总得分", "-1", "", ""));
-                    o1_1.Add(Subscore("无效原因", "未经过触发点", "", ""));
+                    JObject upload = new JObject();
+                    upload.Add("appid", PublicService.appid);
+                    upload.Add("userID", _userid);
+                    upload.Add("tei_id", PublicService.tei_id);
+                    upload.Add("report_id", APIService.Instance.report_id);
+                    upload.Add("item_id", _itemid);
+                    upload.Add("score", "-1");
+                    upload.Add("time_spent", "-1");
+                    upload.Add("iscrash", "2");
+                    upload.Add("remark", "未经过触发点");
+                    upload.Add("tmt_id", tmt_id);
+                    JArray invalidSubscore = new JArray();
+                    invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                    invalidSubscore.Add(Subscore("总得分", "-1", "", ""));
+                    invalidSubscore.Add(Subscore("无效原因", "未经过触发点", "", ""));
 
-                    o1.Add(new JProperty("subscore", subscore));
-                    upload_Item = o1.ToString(Formatting.None);
+                    upload.Add(new JProperty("subscore", subscore));
+                    upload_Item = upload.ToString(Formatting.None);
                     UpLoadScore();
                 }
                 else
@@ -1092,19 +1092,19 @@ namespace FlightSim.NewUI
                     // and both hidden points gives 300 + 120 - 15 = 405. The same value goes into
                     // both score and time_spent.
                     subscore.Add(Subscore("总得分", (totalTime + penaltyTime - bonusTime).ToString(), "", ""));
-                    JObject o1 = new JObject();
-                    o1.Add("appid", PublicService.appid);
-                    o1.Add("userID", _userid);
-                    o1.Add("tei_id", PublicService.tei_id);
-                    o1.Add("report_id", APIService.Instance.report_id);
-                    o1.Add("item_id", _itemid);
-                    o1.Add("score", (totalTime + penaltyTime - bonusTime).ToString());
-                    o1.Add("time_spent", (totalTime + penaltyTime - bonusTime).ToString());
-                    o1.Add("iscrash", "0");
-                    o1.Add("remark", "完成");
-                    o1.Add("tmt_id", tmt_id);
-                    o1.Add(new JProperty("subscore", subscore));
-                    upload_Item = o1.ToString(Formatting.None);
+                    JObject upload = new JObject();
+                    upload.Add("appid", PublicService.appid);
+                    upload.Add("userID", _userid);
+                    upload.Add("tei_id", PublicService.tei_id);
+                    upload.Add("report_id", APIService.Instance.report_id);
+                    upload.Add("item_id", _itemid);
+                    upload.Add("score", (totalTime + penaltyTime - bonusTime).ToString());
+                    upload.Add("time_spent", (totalTime + penaltyTime - bonusTime).ToString());
+                    upload.Add("iscrash", "0");
+                    upload.Add("remark", "完成");
+                    upload.Add("tmt_id", tmt_id);
+                    upload.Add(new JProperty("subscore", subscore));
+                    upload_Item = upload.ToString(Formatting.None);
                     UpLoadScore();
                 }
             }
@@ -1133,41 +1133,41 @@ namespace FlightSim.NewUI
             totalTime = ba.TotalTime;
             if (ba.IsCrash())
             {
-                JObject o1 = new JObject();
-                o1.Add("appid", PublicService.appid);
-                o1.Add("userID", _userid);
-                o1.Add("report_id", APIService.Instance.report_id);
-                o1.Add("tei_id", PublicService.tei_id);
-                o1.Add("item_id", _itemid);
-                o1.Add("score", "-1");
-                o1.Add("time_spent", "-1");
-                o1.Add("iscrash", "1");
-                o1.Add("remark", "坠毁");
-                o1.Add("tmt_id", tmt_id);
+                JObject upload = new JObject();
+                upload.Add("appid", PublicService.appid);
+                upload.Add("userID", _userid);
+                upload.Add("report_id", APIService.Instance.report_id);
+                upload.Add("tei_id", PublicService.tei_id);
+                upload.Add("item_id", _itemid);
+                upload.Add("score", "-1");
+                upload.Add("time_spent", "-1");
+                upload.Add("iscrash", "1");
+                upload.Add("remark", "坠毁");
+                upload.Add("tmt_id", tmt_id);
                 subscore.Add(Subscore("成绩有效", "否", "1", "0"));
                 subscore.Add(Subscore("无效原因", "坠毁", "", ""));
-                o1.Add(new JProperty("subscore", subscore));
-                upload_Item = o1.ToString(Formatting.None);
+                upload.Add(new JProperty("subscore", subscore));
+                upload_Item = upload.ToString(Formatting.None);
                 UpLoadScore();
             }
             else if (!ba.IsVaild())
             {
-                JObject o1 = new JObject();
-                o1.Add("appid", PublicService.appid);
-                o1.Add("userID", _userid);
-                o1.Add("report_id", APIService.Instance.report_id);
-                o1.Add("tei_id", PublicService.tei_id);
-                o1.Add("item_id", _itemid);
-                o1.Add("score", "-1");
-                o1.Add("time_spent", "-1");
-                o1.Add("iscrash", "2");
-                o1.Add("remark", "未检测到有效落地或有效起飞");
-                o1.Add("tmt_id", tmt_id);
-                JArray o1_1 = new JArray();
-                o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                o1_1.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
-                o1.Add(new JProperty("subscore", o1_1));
-                upload_Item = o1.ToString(Formatting.None);
+                JObject upload = new JObject();
+                upload.Add("appid", PublicService.appid);
+                upload.Add("userID", _userid);
+                upload.Add("report_id", APIService.Instance.report_id);
+                upload.Add("tei_id", PublicService.tei_id);
+                upload.Add("item_id", _itemid);
+                upload.Add("score", "-1");
+                upload.Add("time_spent", "-1");
+                upload.Add("iscrash", "2");
+                upload.Add("remark", "未检测到有效落地或有效起飞");
+                upload.Add("tmt_id", tmt_id);
+                JArray invalidSubscore = new JArray();
+                invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                invalidSubscore.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
+                upload.Add(new JProperty("subscore", invalidSubscore));
+                upload_Item = upload.ToString(Formatting.None);
                 UpLoadScore();
             }
             else
@@ -1182,23 +1182,23 @@ namespace FlightSim.NewUI
                     string[] linej = allLog[i + 1].Split(':');
                     if (Helper.getDistance(Convert.ToDouble(linei[8]), Convert.ToDouble(linei[7]), Convert.ToDouble(linej[8]), Convert.ToDouble(linej[7])) >= 1000)
                     {
-                        JObject o1 = new JObject();
-                        o1.Add("appid", PublicService.appid);
-                        o1.Add("userID", _userid);
-                        o1.Add("report_id", APIService.Instance.report_id);
-                        o1.Add("tei_id", PublicService.tei_id);
-                        o1.Add("item_id", _itemid);
-                        o1.Add("score", "-1");
-                        o1.Add("time_spent", "-1");
-                        o1.Add("iscrash", "1");
-                        o1.Add("remark", "经纬度数据跳变");
-                        o1.Add("tmt_id", tmt_id);
-                        JArray o1_1 = new JArray();
-                        o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                        o1_1.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
+                        JObject upload = new JObject();
+                        upload.Add("appid", PublicService.appid);
+                        upload.Add("userID", _userid);
+                        upload.Add("report_id", APIService.Instance.report_id);
+                        upload.Add("tei_id", PublicService.tei_id);
+                        upload.Add("item_id", _itemid);
+                        upload.Add("score", "-1");
+                        upload.Add("time_spent", "-1");
+                        upload.Add("iscrash", "1");
+                        upload.Add("remark", "经纬度数据跳变");
+                        upload.Add("tmt_id", tmt_id);
+                        JArray invalidSubscore = new JArray();
+                        invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                        invalidSubscore.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
 
-                        o1.Add(new JProperty("subscore", o1_1));
-                        upload_Item = o1.ToString(Formatting.None);
+                        upload.Add(new JProperty("subscore", invalidSubscore));
+                        upload_Item = upload.ToString(Formatting.None);
                         UpLoadScore();
                         return;
                     }
@@ -1234,24 +1234,24 @@ namespace FlightSim.NewUI
                 if (!ba.IsTrigged("Pilot #2") || !ba.IsTrigged("Pilot #3"))
                 {
                     subscore.Add(Subscore("总得分", "-1", "", ""));
-                    JObject o1 = new JObject();
-                    o1.Add("appid", PublicService.appid);
-                    o1.Add("userID", _userid);
-                    o1.Add("tei_id", PublicService.tei_id);
-                    o1.Add("report_id", APIService.Instance.report_id);
-                    o1.Add("item_id", _itemid);
-                    o1.Add("score", "-1");
-                    o1.Add("time_spent", "-1");
-                    o1.Add("iscrash", "2");
-                    o1.Add("remark", "未经过触发点");
-                    o1.Add("tmt_id", tmt_id);
-                    JArray o1_1 = new JArray();
-                    o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                    o1_1.Add(Subscore("总得分", "-1", "", ""));
-                    o1_1.Add(Subscore("无效原因", "未经过触发点", "", ""));
+                    JObject upload = new JObject();
+                    upload.Add("appid", PublicService.appid);
+                    upload.Add("userID", _userid);
+                    upload.Add("tei_id", PublicService.tei_id);
+                    upload.Add("report_id", APIService.Instance.report_id);
+                    upload.Add("item_id", _itemid);
+                    upload.Add("score", "-1");
+                    upload.Add("time_spent", "-1");
+                    upload.Add("iscrash", "2");
+                    upload.Add("remark", "未经过触发点");
+                    upload.Add("tmt_id", tmt_id);
+                    JArray invalidSubscore = new JArray();
+                    invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                    invalidSubscore.Add(Subscore("总得分", "-1", "", ""));
+                    invalidSubscore.Add(Subscore("无效原因", "未经过触发点", "", ""));
 
-                    o1.Add(new JProperty("subscore", subscore));
-                    upload_Item = o1.ToString(Formatting.None);
+                    upload.Add(new JProperty("subscore", subscore));
+                    upload_Item = upload.ToString(Formatting.None);
                     UpLoadScore();
                 }
                 else
@@ -1259,19 +1259,19 @@ namespace FlightSim.NewUI
                     // bonusTime is never raised in this routine, so the result is time +
                     // penalties. Example: 250 s with a landing overspeed gives 550.
                     subscore.Add(Subscore("总得分", (totalTime + penaltyTime - bonusTime).ToString(), "", ""));
-                    JObject o1 = new JObject();
-                    o1.Add("appid", PublicService.appid);
-                    o1.Add("userID", _userid);
-                    o1.Add("tei_id", PublicService.tei_id);
-                    o1.Add("report_id", APIService.Instance.report_id);
-                    o1.Add("item_id", _itemid);
-                    o1.Add("score", (totalTime + penaltyTime - bonusTime).ToString());
-                    o1.Add("time_spent", (totalTime + penaltyTime - bonusTime).ToString());
-                    o1.Add("iscrash", "0");
-                    o1.Add("remark", "完成");
-                    o1.Add("tmt_id", tmt_id);
-                    o1.Add(new JProperty("subscore", subscore));
-                    upload_Item = o1.ToString(Formatting.None);
+                    JObject upload = new JObject();
+                    upload.Add("appid", PublicService.appid);
+                    upload.Add("userID", _userid);
+                    upload.Add("tei_id", PublicService.tei_id);
+                    upload.Add("report_id", APIService.Instance.report_id);
+                    upload.Add("item_id", _itemid);
+                    upload.Add("score", (totalTime + penaltyTime - bonusTime).ToString());
+                    upload.Add("time_spent", (totalTime + penaltyTime - bonusTime).ToString());
+                    upload.Add("iscrash", "0");
+                    upload.Add("remark", "完成");
+                    upload.Add("tmt_id", tmt_id);
+                    upload.Add(new JProperty("subscore", subscore));
+                    upload_Item = upload.ToString(Formatting.None);
                     UpLoadScore();
                 }
 
@@ -1302,22 +1302,22 @@ namespace FlightSim.NewUI
             totalTime = ba.TotalTime;
             if (!ba.IsVaildJ11A())
             {
-                JObject o1 = new JObject();
-                o1.Add("appid", PublicService.appid);
-                o1.Add("userID", _userid);
-                o1.Add("report_id", APIService.Instance.report_id);
-                o1.Add("tei_id", PublicService.tei_id);
-                o1.Add("item_id", _itemid);
-                o1.Add("score", "-1");
-                o1.Add("time_spent", "-1");
-                o1.Add("iscrash", "2");
-                o1.Add("remark", "未检测到有效落地或有效起飞");
-                o1.Add("tmt_id", tmt_id);
-                JArray o1_1 = new JArray();
-                o1_1.Add(Subscore("任务失败", "未取得有效成绩", "", ""));
+                JObject upload = new JObject();
+                upload.Add("appid", PublicService.appid);
+                upload.Add("userID", _userid);
+                upload.Add("report_id", APIService.Instance.report_id);
+                upload.Add("tei_id", PublicService.tei_id);
+                upload.Add("item_id", _itemid);
+                upload.Add("score", "-1");
+                upload.Add("time_spent", "-1");
+                upload.Add("iscrash", "2");
+                upload.Add("remark", "未检测到有效落地或有效起飞");
+                upload.Add("tmt_id", tmt_id);
+                JArray invalidSubscore = new JArray();
+                invalidSubscore.Add(Subscore("任务失败", "未取得有效成绩", "", ""));
 
-                o1.Add(new JProperty("subscore", o1_1));
-                upload_Item = o1.ToString(Formatting.None);
+                upload.Add(new JProperty("subscore", invalidSubscore));
+                upload_Item = upload.ToString(Formatting.None);
                 UpLoadScore();
                 return true;
             }
@@ -1327,42 +1327,42 @@ namespace FlightSim.NewUI
                 // invalid with 未经过所有引导框.
                 if (!ba.ispass)
                 {
-                    JObject o1 = new JObject();
-                    o1.Add("appid", PublicService.appid);
-                    o1.Add("userID", _userid);
-                    o1.Add("report_id", APIService.Instance.report_id);
-                    o1.Add("tei_id", PublicService.tei_id);
-                    o1.Add("item_id", _itemid);
-                    o1.Add("score", "-1");
-                    o1.Add("time_spent", "-1");
-                    o1.Add("iscrash", "2");
-                    o1.Add("remark", "未经过所有引导框");
-                    o1.Add("tmt_id", tmt_id);
-                    JArray o1_1 = new JArray();
-                    o1_1.Add(Subscore("任务失败", "未经过所有引导框", "", ""));
+                    JObject upload = new JObject();
+                    upload.Add("appid", PublicService.appid);
+                    upload.Add("userID", _userid);
+                    upload.Add("report_id", APIService.Instance.report_id);
+                    upload.Add("tei_id", PublicService.tei_id);
+                    upload.Add("item_id", _itemid);
+                    upload.Add("score", "-1");
+                    upload.Add("time_spent", "-1");
+                    upload.Add("iscrash", "2");
+                    upload.Add("remark", "未经过所有引导框");
+                    upload.Add("tmt_id", tmt_id);
+                    JArray invalidSubscore = new JArray();
+                    invalidSubscore.Add(Subscore("任务失败", "未经过所有引导框", "", ""));
 
-                    o1.Add(new JProperty("subscore", o1_1));
-                    upload_Item = o1.ToString(Formatting.None);
+                    upload.Add(new JProperty("subscore", invalidSubscore));
+                    upload_Item = upload.ToString(Formatting.None);
                     UpLoadScore();
                     return true;
                 }
                 else
                 {
                     subscore.Add(Subscore("任务完成", "成功穿越所有引导框", "", totalTime.ToString()));
-                    JObject o1 = new JObject();
-                    o1.Add("appid", PublicService.appid);
-                    o1.Add("userID", _userid);
-                    o1.Add("report_id", APIService.Instance.report_id);
-                    o1.Add("tei_id", PublicService.tei_id);
-                    o1.Add("item_id", _itemid);
+                    JObject upload = new JObject();
+                    upload.Add("appid", PublicService.appid);
+                    upload.Add("userID", _userid);
+                    upload.Add("report_id", APIService.Instance.report_id);
+                    upload.Add("tei_id", PublicService.tei_id);
+                    upload.Add("item_id", _itemid);
                     // The J11A score is the raw total time, with no penalties or bonus applied.
-                    o1.Add("score", totalTime.ToString());
-                    o1.Add("time_spent", ba.TotalTime);
-                    o1.Add("iscrash", "0");
-                    o1.Add("remark", "完成");
-                    o1.Add("tmt_id", tmt_id);
-                    o1.Add(new JProperty("subscore", subscore));
-                    upload_Item = o1.ToString(Formatting.None);
+                    upload.Add("score", totalTime.ToString());
+                    upload.Add("time_spent", ba.TotalTime);
+                    upload.Add("iscrash", "0");
+                    upload.Add("remark", "完成");
+                    upload.Add("tmt_id", tmt_id);
+                    upload.Add(new JProperty("subscore", subscore));
+                    upload_Item = upload.ToString(Formatting.None);
                     UpLoadScore();
                     return true;
                 }
@@ -1390,45 +1390,45 @@ namespace FlightSim.NewUI
             totalTime = ba.TotalTime;
             if (ba.IsCrash())
             {
-                JObject o1 = new JObject();
-                o1.Add("appid", PublicService.appid);
-                o1.Add("userID", _userid);
-                o1.Add("report_id", APIService.Instance.report_id);
-                o1.Add("tei_id", PublicService.tei_id);
-                o1.Add("item_id", _itemid);
-                o1.Add("score", "-1");
+                JObject upload = new JObject();
+                upload.Add("appid", PublicService.appid);
+                upload.Add("userID", _userid);
+                upload.Add("report_id", APIService.Instance.report_id);
+                upload.Add("tei_id", PublicService.tei_id);
+                upload.Add("item_id", _itemid);
+                upload.Add("score", "-1");
                 // Unlike the other crash branches, time_spent here carries the measured total time
                 // instead of "-1".
-                o1.Add("time_spent", totalTime);
-                o1.Add("iscrash", "1");
-                o1.Add("remark", "坠毁");
-                o1.Add("tmt_id", tmt_id);
+                upload.Add("time_spent", totalTime);
+                upload.Add("iscrash", "1");
+                upload.Add("remark", "坠毁");
+                upload.Add("tmt_id", tmt_id);
                 subscore.Add(Subscore("成绩有效", "否", "1", "0"));
                 subscore.Add(Subscore("无效原因", "坠毁", "", ""));
-                o1.Add(new JProperty("subscore", subscore));
-                upload_Item = o1.ToString(Formatting.None);
+                upload.Add(new JProperty("subscore", subscore));
+                upload_Item = upload.ToString(Formatting.None);
                 UpLoadScore();
                 return true;
             }
             else if (!ba.IsVaild())
             {
-                JObject o1 = new JObject();
-                o1.Add("appid", PublicService.appid);
-                o1.Add("userID", _userid);
-                o1.Add("report_id", APIService.Instance.report_id);
-                o1.Add("tei_id", PublicService.tei_id);
-                o1.Add("item_id", _itemid);
-                o1.Add("score", "-1");
-                o1.Add("time_spent", "-1");
-                o1.Add("iscrash", "2");
-                o1.Add("remark", "未检测到有效落地或有效起飞");
-                o1.Add("tmt_id", tmt_id);
-                JArray o1_1 = new JArray();
-                o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                o1_1.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
+                JObject upload = new JObject();
+                upload.Add("appid", PublicService.appid);
+                upload.Add("userID", _userid);
+                upload.Add("report_id", APIService.Instance.report_id);
+                upload.Add("tei_id", PublicService.tei_id);
+                upload.Add("item_id", _itemid);
+                upload.Add("score", "-1");
+                upload.Add("time_spent", "-1");
+                upload.Add("iscrash", "2");
+                upload.Add("remark", "未检测到有效落地或有效起飞");
+                upload.Add("tmt_id", tmt_id);
+                JArray invalidSubscore = new JArray();
+                invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                invalidSubscore.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
 
-                o1.Add(new JProperty("subscore", o1_1));
-                upload_Item = o1.ToString(Formatting.None);
+                upload.Add(new JProperty("subscore", invalidSubscore));
+                upload_Item = upload.ToString(Formatting.None);
                 UpLoadScore();
                 return true;
             }
@@ -1442,23 +1442,23 @@ namespace FlightSim.NewUI
                     string[] linej = allLog[i + 1].Split(':');
                     if (Helper.getDistance(Convert.ToDouble(linei[8]), Convert.ToDouble(linei[7]), Convert.ToDouble(linej[8]), Convert.ToDouble(linej[7])) >= 1000)
                     {
-                        JObject o1 = new JObject();
-                        o1.Add("appid", PublicService.appid);
-                        o1.Add("userID", _userid);
-                        o1.Add("report_id", APIService.Instance.report_id);
-                        o1.Add("tei_id", PublicService.tei_id);
-                        o1.Add("item_id", _itemid);
-                        o1.Add("score", "-1");
-                        o1.Add("time_spent", "-1");
-                        o1.Add("iscrash", "1");
-                        o1.Add("remark", "经纬度数据跳变");
-                        o1.Add("tmt_id", tmt_id);
-                        JArray o1_1 = new JArray();
-                        o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                        o1_1.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
+                        JObject upload = new JObject();
+                        upload.Add("appid", PublicService.appid);
+                        upload.Add("userID", _userid);
+                        upload.Add("report_id", APIService.Instance.report_id);
+                        upload.Add("tei_id", PublicService.tei_id);
+                        upload.Add("item_id", _itemid);
+                        upload.Add("score", "-1");
+                        upload.Add("time_spent", "-1");
+                        upload.Add("iscrash", "1");
+                        upload.Add("remark", "经纬度数据跳变");
+                        upload.Add("tmt_id", tmt_id);
+                        JArray invalidSubscore = new JArray();
+                        invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                        invalidSubscore.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
 
-                        o1.Add(new JProperty("subscore", o1_1));
-                        upload_Item = o1.ToString(Formatting.None);
+                        upload.Add(new JProperty("subscore", invalidSubscore));
+                        upload_Item = upload.ToString(Formatting.None);
                         UpLoadScore();
                         return true;
                     }
@@ -1530,24 +1530,24 @@ namespace FlightSim.NewUI
                 // Without the parking trigger the attempt is invalid, even if targets were hit.
                 if (!ba.IsTrigged("Unit #52"))
                 {
-                    JObject o1 = new JObject();
-                    o1.Add("appid", PublicService.appid);
-                    o1.Add("userID", _userid);
-                    o1.Add("tei_id", PublicService.tei_id);
-                    o1.Add("report_id", APIService.Instance.report_id);
-                    o1.Add("item_id", _itemid);
-                    o1.Add("score", "-1");
-                    o1.Add("time_spent", "-1");
-                    o1.Add("iscrash", "2");
-                    o1.Add("remark", "未经过指定机位触发点");
-                    o1.Add("tmt_id", tmt_id);
-                    JArray o1_1 = new JArray();
-                    o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                    o1_1.Add(Subscore("总得分", "-1", "", ""));
-                    o1_1.Add(Subscore("无效原因", "未经过指定机位触发点", "", ""));
+                    JObject upload = new JObject();
+                    upload.Add("appid", PublicService.appid);
+                    upload.Add("userID", _userid);
+                    upload.Add("tei_id", PublicService.tei_id);
+                    upload.Add("report_id", APIService.Instance.report_id);
+                    upload.Add("item_id", _itemid);
+                    upload.Add("score", "-1");
+                    upload.Add("time_spent", "-1");
+                    upload.Add("iscrash", "2");
+                    upload.Add("remark", "未经过指定机位触发点");
+                    upload.Add("tmt_id", tmt_id);
+                    JArray invalidSubscore = new JArray();
+                    invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                    invalidSubscore.Add(Subscore("总得分", "-1", "", ""));
+                    invalidSubscore.Add(Subscore("无效原因", "未经过指定机位触发点", "", ""));
 
-                    o1.Add(new JProperty("subscore", subscore));
-                    upload_Item = o1.ToString(Formatting.None);
+                    upload.Add(new JProperty("subscore", subscore));
+                    upload_Item = upload.ToString(Formatting.None);
                     UpLoadScore();
                     return true;
                 }
@@ -1562,19 +1562,19 @@ namespace FlightSim.NewUI
                 subscore.Add(Subscore("任务用时", usetime.ToString(), "", ""));
                 subscore.Add(Subscore("任务得分", taskScore.ToString(), "", ""));
                 subscore.Add(Subscore("总得分", (targetScore + taskScore).ToString(), "", ""));
-                JObject o11 = new JObject();
-                o11.Add("appid", PublicService.appid);
-                o11.Add("userID", this._userid);
-                o11.Add("report_id", APIService.Instance.report_id);
-                o11.Add("tei_id", PublicService.tei_id);
-                o11.Add("item_id", this._itemid);
-                o11.Add("score", (targetScore + taskScore).ToString());
-                o11.Add("time_spent", usetime.ToString());
-                o11.Add("iscrash", "0");
-                o11.Add("remark", "完成");
-                o11.Add("tmt_id", tmt_id);
-                o11.Add(new JProperty("subscore", subscore));
-                upload_Item = o11.ToString(Formatting.None);
+                JObject completedUpload = new JObject();
+                completedUpload.Add("appid", PublicService.appid);
+                completedUpload.Add("userID", this._userid);
+                completedUpload.Add("report_id", APIService.Instance.report_id);
+                completedUpload.Add("tei_id", PublicService.tei_id);
+                completedUpload.Add("item_id", this._itemid);
+                completedUpload.Add("score", (targetScore + taskScore).ToString());
+                completedUpload.Add("time_spent", usetime.ToString());
+                completedUpload.Add("iscrash", "0");
+                completedUpload.Add("remark", "完成");
+                completedUpload.Add("tmt_id", tmt_id);
+                completedUpload.Add(new JProperty("subscore", subscore));
+                upload_Item = completedUpload.ToString(Formatting.None);
                 UpLoadScore();
                 return true;
             }
@@ -1602,43 +1602,43 @@ namespace FlightSim.NewUI
             totalTime = ba.TotalTime;
             if (ba.IsCrash())
             {
-                JObject o1 = new JObject();
-                o1.Add("appid", PublicService.appid);
-                o1.Add("userID", _userid);
-                o1.Add("report_id", APIService.Instance.report_id);
-                o1.Add("tei_id", PublicService.tei_id);
-                o1.Add("item_id", _itemid);
-                o1.Add("score", "-1");
-                o1.Add("time_spent", "-1");
-                o1.Add("iscrash", "1");
-                o1.Add("remark", "坠毁");
-                o1.Add("tmt_id", tmt_id);
+                JObject upload = new JObject();
+                upload.Add("appid", PublicService.appid);
+                upload.Add("userID", _userid);
+                upload.Add("report_id", APIService.Instance.report_id);
+                upload.Add("tei_id", PublicService.tei_id);
+                upload.Add("item_id", _itemid);
+                upload.Add("score", "-1");
+                upload.Add("time_spent", "-1");
+                upload.Add("iscrash", "1");
+                upload.Add("remark", "坠毁");
+                upload.Add("tmt_id", tmt_id);
                 subscore.Add(Subscore("成绩有效", "否", "1", "0"));
                 subscore.Add(Subscore("无效原因", "坠毁", "", ""));
-                o1.Add(new JProperty("subscore", subscore));
-                upload_Item = o1.ToString(Formatting.None);
+                upload.Add(new JProperty("subscore", subscore));
+                upload_Item = upload.ToString(Formatting.None);
                 UpLoadScore();
                 return true;
             }
             else if (!ba.IsVaild())
             {
-                JObject o1 = new JObject();
-                o1.Add("appid", PublicService.appid);
-                o1.Add("userID", _userid);
-                o1.Add("report_id", APIService.Instance.report_id);
-                o1.Add("tei_id", PublicService.tei_id);
-                o1.Add("item_id", _itemid);
-                o1.Add("score", "-1");
-                o1.Add("time_spent", "-1");
-                o1.Add("iscrash", "2");
-                o1.Add("remark", "未检测到有效落地或有效起飞");
-                o1.Add("tmt_id", tmt_id);
-                JArray o1_1 = new JArray();
-                o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                o1_1.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
+                JObject upload = new JObject();
+                upload.Add("appid", PublicService.appid);
+                upload.Add("userID", _userid);
+                upload.Add("report_id", APIService.Instance.report_id);
+                upload.Add("tei_id", PublicService.tei_id);
+                upload.Add("item_id", _itemid);
+                upload.Add("score", "-1");
+                upload.Add("time_spent", "-1");
+                upload.Add("iscrash", "2");
+                upload.Add("remark", "未检测到有效落地或有效起飞");
+                upload.Add("tmt_id", tmt_id);
+                JArray invalidSubscore = new JArray();
+                invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                invalidSubscore.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
 
-                o1.Add(new JProperty("subscore", o1_1));
-                upload_Item = o1.ToString(Formatting.None);
+                upload.Add(new JProperty("subscore", invalidSubscore));
+                upload_Item = upload.ToString(Formatting.None);
                 UpLoadScore();
                 return true;
             }
@@ -1652,23 +1652,23 @@ namespace FlightSim.NewUI
                     string[] linej = allLog[i + 1].Split(':');
                     if (Helper.getDistance(Convert.ToDouble(linei[8]), Convert.ToDouble(linei[7]), Convert.ToDouble(linej[8]), Convert.ToDouble(linej[7])) >= 1000)
                     {
-                        JObject o1 = new JObject();
-                        o1.Add("appid", PublicService.appid);
-                        o1.Add("userID", _userid);
-                        o1.Add("report_id", APIService.Instance.report_id);
-                        o1.Add("tei_id", PublicService.tei_id);
-                        o1.Add("item_id", _itemid);
-                        o1.Add("score", "-1");
-                        o1.Add("time_spent", "-1");
-                        o1.Add("iscrash", "1");
-                        o1.Add("remark", "经纬度数据跳变");
-                        o1.Add("tmt_id", tmt_id);
-                        JArray o1_1 = new JArray();
-                        o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                        o1_1.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
+                        JObject upload = new JObject();
+                        upload.Add("appid", PublicService.appid);
+                        upload.Add("userID", _userid);
+                        upload.Add("report_id", APIService.Instance.report_id);
+                        upload.Add("tei_id", PublicService.tei_id);
+                        upload.Add("item_id", _itemid);
+                        upload.Add("score", "-1");
+                        upload.Add("time_spent", "-1");
+                        upload.Add("iscrash", "1");
+                        upload.Add("remark", "经纬度数据跳变");
+                        upload.Add("tmt_id", tmt_id);
+                        JArray invalidSubscore = new JArray();
+                        invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                        invalidSubscore.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
 
-                        o1.Add(new JProperty("subscore", o1_1));
-                        upload_Item = o1.ToString(Formatting.None);
+                        upload.Add(new JProperty("subscore", invalidSubscore));
+                        upload_Item = upload.ToString(Formatting.None);
                         UpLoadScore();
                         return true;
                     }
@@ -1810,24 +1810,24 @@ namespace FlightSim.NewUI
                 // Without the parking trigger the attempt is invalid, even if targets were hit.
                 if (!ba.IsTrigged("Unit #116"))
                 {
-                    JObject o1 = new JObject();
-                    o1.Add("appid", PublicService.appid);
-                    o1.Add("userID", _userid);
-                    o1.Add("tei_id", PublicService.tei_id);
-                    o1.Add("report_id", APIService.Instance.report_id);
-                    o1.Add("item_id", _itemid);
-                    o1.Add("score", "-1");
-                    o1.Add("time_spent", "-1");
-                    o1.Add("iscrash", "2");
-                    o1.Add("remark", "未经过指定机位触发点");
-                    o1.Add("tmt_id", tmt_id);
-                    JArray o1_1 = new JArray();
-                    o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                    o1_1.Add(Subscore("总得分", "-1", "", ""));
-                    o1_1.Add(Subscore("无效原因", "未经过指定机位触发点", "", ""));
+                    JObject upload = new JObject();
+                    upload.Add("appid", PublicService.appid);
+                    upload.Add("userID", _userid);
+                    upload.Add("tei_id", PublicService.tei_id);
+                    upload.Add("report_id", APIService.Instance.report_id);
+                    upload.Add("item_id", _itemid);
+                    upload.Add("score", "-1");
+                    upload.Add("time_spent", "-1");
+                    upload.Add("iscrash", "2");
+                    upload.Add("remark", "未经过指定机位触发点");
+                    upload.Add("tmt_id", tmt_id);
+                    JArray invalidSubscore = new JArray();
+                    invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                    invalidSubscore.Add(Subscore("总得分", "-1", "", ""));
+                    invalidSubscore.Add(Subscore("无效原因", "未经过指定机位触发点", "", ""));
 
-                    o1.Add(new JProperty("subscore", subscore));
-                    upload_Item = o1.ToString(Formatting.None);
+                    upload.Add(new JProperty("subscore", subscore));
+                    upload_Item = upload.ToString(Formatting.None);
                     UpLoadScore();
                     return true;
                 }
@@ -1841,19 +1841,19 @@ namespace FlightSim.NewUI
                     subscore.Add(Subscore("任务用时", usetime.ToString(), "", ""));
                     subscore.Add(Subscore("任务得分", taskScore.ToString(), "", ""));
                     subscore.Add(Subscore("总得分", (targetScore + taskScore).ToString(), "", ""));
-                    JObject o11 = new JObject();
-                    o11.Add("appid", PublicService.appid);
-                    o11.Add("userID", this._userid);
-                    o11.Add("report_id", APIService.Instance.report_id);
-                    o11.Add("tei_id", PublicService.tei_id);
-                    o11.Add("item_id", this._itemid);
-                    o11.Add("score", (targetScore + taskScore).ToString());
-                    o11.Add("time_spent", usetime.ToString());
-                    o11.Add("iscrash", "0");
-                    o11.Add("remark", "完成");
-                    o11.Add("tmt_id", tmt_id);
-                    o11.Add(new JProperty("subscore", subscore));
-                    upload_Item = o11.ToString(Formatting.None);
+                    JObject completedUpload = new JObject();
+                    completedUpload.Add("appid", PublicService.appid);
+                    completedUpload.Add("userID", this._userid);
+                    completedUpload.Add("report_id", APIService.Instance.report_id);
+                    completedUpload.Add("tei_id", PublicService.tei_id);
+                    completedUpload.Add("item_id", this._itemid);
+                    completedUpload.Add("score", (targetScore + taskScore).ToString());
+                    completedUpload.Add("time_spent", usetime.ToString());
+                    completedUpload.Add("iscrash", "0");
+                    completedUpload.Add("remark", "完成");
+                    completedUpload.Add("tmt_id", tmt_id);
+                    completedUpload.Add(new JProperty("subscore", subscore));
+                    upload_Item = completedUpload.ToString(Formatting.None);
                     UpLoadScore();
                     return true;
                 }
@@ -1882,60 +1882,60 @@ namespace FlightSim.NewUI
             // take-off or landing.
             if (ba.IsTrigged("D #4"))
             {
-                JObject o1 = new JObject();
-                o1.Add("appid", PublicService.appid);
-                o1.Add("userID", _userid);
-                o1.Add("report_id", APIService.Instance.report_id);
-                o1.Add("tei_id", PublicService.tei_id);
-                o1.Add("item_id", _itemid);
-                o1.Add("score", "-1");
-                o1.Add("time_spent", "-1");
-                o1.Add("iscrash", "4");
-                o1.Add("remark", "超时");
-                o1.Add("tmt_id", tmt_id);
+                JObject upload = new JObject();
+                upload.Add("appid", PublicService.appid);
+                upload.Add("userID", _userid);
+                upload.Add("report_id", APIService.Instance.report_id);
+                upload.Add("tei_id", PublicService.tei_id);
+                upload.Add("item_id", _itemid);
+                upload.Add("score", "-1");
+                upload.Add("time_spent", "-1");
+                upload.Add("iscrash", "4");
+                upload.Add("remark", "超时");
+                upload.Add("tmt_id", tmt_id);
                 subscore.Add(Subscore("成绩有效", "否", "1", "0"));
                 subscore.Add(Subscore("无效原因", "超时", "", ""));
-                o1.Add(new JProperty("subscore", subscore));
-                upload_Item = o1.ToString(Formatting.None);
+                upload.Add(new JProperty("subscore", subscore));
+                upload_Item = upload.ToString(Formatting.None);
                 UpLoadScore();
             }
             else if (ba.IsCrash())
             {
-                JObject o1 = new JObject();
-                o1.Add("appid", PublicService.appid);
-                o1.Add("userID", _userid);
-                o1.Add("report_id", APIService.Instance.report_id);
-                o1.Add("tei_id", PublicService.tei_id);
-                o1.Add("item_id", _itemid);
-                o1.Add("score", "-1");
-                o1.Add("time_spent", "-1");
-                o1.Add("iscrash", "1");
-                o1.Add("remark", "坠毁");
-                o1.Add("tmt_id", tmt_id);
+                JObject upload = new JObject();
+                upload.Add("appid", PublicService.appid);
+                upload.Add("userID", _userid);
+                upload.Add("report_id", APIService.Instance.report_id);
+                upload.Add("tei_id", PublicService.tei_id);
+                upload.Add("item_id", _itemid);
+                upload.Add("score", "-1");
+                upload.Add("time_spent", "-1");
+                upload.Add("iscrash", "1");
+                upload.Add("remark", "坠毁");
+                upload.Add("tmt_id", tmt_id);
                 subscore.Add(Subscore("成绩有效", "否", "1", "0"));
                 subscore.Add(Subscore("无效原因", "坠毁", "", ""));
-                o1.Add(new JProperty("subscore", subscore));
-                upload_Item = o1.ToString(Formatting.None);
+                upload.Add(new JProperty("subscore", subscore));
+                upload_Item = upload.ToString(Formatting.None);
                 UpLoadScore();
             }
             else if (!ba.IsVaild())
             {
-                JObject o1 = new JObject();
-                o1.Add("appid", PublicService.appid);
-                o1.Add("userID", _userid);
-                o1.Add("report_id", APIService.Instance.report_id);
-                o1.Add("tei_id", PublicService.tei_id);
-                o1.Add("item_id", _itemid);
-                o1.Add("score", "-1");
-                o1.Add("time_spent", "-1");
-                o1.Add("iscrash", "2");
-                o1.Add("remark", "未检测到有效落地或有效起飞");
-                o1.Add("tmt_id", tmt_id);
-                JArray o1_1 = new JArray();
-                o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                o1_1.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
-                o1.Add(new JProperty("subscore", o1_1));
-                upload_Item = o1.ToString(Formatting.None);
+                JObject upload = new JObject();
+                upload.Add("appid", PublicService.appid);
+                upload.Add("userID", _userid);
+                upload.Add("report_id", APIService.Instance.report_id);
+                upload.Add("tei_id", PublicService.tei_id);
+                upload.Add("item_id", _itemid);
+                upload.Add("score", "-1");
+                upload.Add("time_spent", "-1");
+                upload.Add("iscrash", "2");
+                upload.Add("remark", "未检测到有效落地或有效起飞");
+                upload.Add("tmt_id", tmt_id);
+                JArray invalidSubscore = new JArray();
+                invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                invalidSubscore.Add(Subscore("无效原因", "未检测到有效落地或有效起飞", "", ""));
+                upload.Add(new JProperty("subscore", invalidSubscore));
+                upload_Item = upload.ToString(Formatting.None);
                 UpLoadScore();
             }
             else
@@ -1950,22 +1950,22 @@ namespace FlightSim.NewUI
                     string[] linej = allLog[i + 1].Split(':');
                     if (Helper.getDistance(Convert.ToDouble(linei[8]), Convert.ToDouble(linei[7]), Convert.ToDouble(linej[8]), Convert.ToDouble(linej[7])) >= 1000)
                     {
-                        JObject o1 = new JObject();
-                        o1.Add("appid", PublicService.appid);
-                        o1.Add("userID", _userid);
-                        o1.Add("report_id", APIService.Instance.report_id);
-                        o1.Add("tei_id", PublicService.tei_id);
-                        o1.Add("item_id", _itemid);
-                        o1.Add("score", "-1");
-                        o1.Add("time_spent", "-1");
-                        o1.Add("iscrash", "1");
-                        o1.Add("remark", "经纬度数据跳变");
-                        o1.Add("tmt_id", tmt_id);
-                        JArray o1_1 = new JArray();
-                        o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                        o1_1.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
-                        o1.Add(new JProperty("subscore", o1_1));
-                        upload_Item = o1.ToString(Formatting.None);
+                        JObject upload = new JObject();
+                        upload.Add("appid", PublicService.appid);
+                        upload.Add("userID", _userid);
+                        upload.Add("report_id", APIService.Instance.report_id);
+                        upload.Add("tei_id", PublicService.tei_id);
+                        upload.Add("item_id", _itemid);
+                        upload.Add("score", "-1");
+                        upload.Add("time_spent", "-1");
+                        upload.Add("iscrash", "1");
+                        upload.Add("remark", "经纬度数据跳变");
+                        upload.Add("tmt_id", tmt_id);
+                        JArray invalidSubscore = new JArray();
+                        invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                        invalidSubscore.Add(Subscore("无效原因", "经纬度数据跳变", "", ""));
+                        upload.Add(new JProperty("subscore", invalidSubscore));
+                        upload_Item = upload.ToString(Formatting.None);
                         UpLoadScore();
                         return;
                     }
@@ -2016,24 +2016,24 @@ namespace FlightSim.NewUI
                 // All of Point #2 to Point #8 are required for a valid result.
                 if (!ba.IsTrigged("Point #2") || !ba.IsTrigged("Point #3") || !ba.IsTrigged("Point #4") || !ba.IsTrigged("Point #5") || !ba.IsTrigged("Point #6") || !ba.IsTrigged("Point #7") || !ba.IsTrigged("Point #8"))
                 {
-                    JObject o1 = new JObject();
-                    o1.Add("appid", PublicService.appid);
-                    o1.Add("userID", _userid);
-                    o1.Add("report_id", APIService.Instance.report_id);
-                    o1.Add("tei_id", PublicService.tei_id);
-                    o1.Add("item_id", _itemid);
-                    o1.Add("score", "-1");
-                    o1.Add("time_spent", "-1");
-                    o1.Add("iscrash", "2");
-                    o1.Add("remark", "未经过触发点");
-                    o1.Add("tmt_id", tmt_id);
-                    JArray o1_1 = new JArray();
-                    o1_1.Add(Subscore("成绩有效", "否", "1", "0"));
-                    o1_1.Add(Subscore("总得分", "-1", "", ""));
-                    o1_1.Add(Subscore("无效原因", "未经过触发点", "", ""));
+                    JObject upload = new JObject();
+                    upload.Add("appid", PublicService.appid);
+                    upload.Add("userID", _userid);
+                    upload.Add("report_id", APIService.Instance.report_id);
+                    upload.Add("tei_id", PublicService.tei_id);
+                    upload.Add("item_id", _itemid);
+                    upload.Add("score", "-1");
+                    upload.Add("time_spent", "-1");
+                    upload.Add("iscrash", "2");
+                    upload.Add("remark", "未经过触发点");
+                    upload.Add("tmt_id", tmt_id);
+                    JArray invalidSubscore = new JArray();
+                    invalidSubscore.Add(Subscore("成绩有效", "否", "1", "0"));
+                    invalidSubscore.Add(Subscore("总得分", "-1", "", ""));
+                    invalidSubscore.Add(Subscore("无效原因", "未经过触发点", "", ""));
 
-                    o1.Add(new JProperty("subscore", subscore));
-                    upload_Item = o1.ToString(Formatting.None);
+                    upload.Add(new JProperty("subscore", subscore));
+                    upload_Item = upload.ToString(Formatting.None);
                     UpLoadScore();
                 }
                 else
@@ -2041,19 +2041,19 @@ namespace FlightSim.NewUI
                     // Result = time + penalties - bonus. Example: 280 s with no overspeed and both
                     // hidden points gives 265.
                     subscore.Add(Subscore("总得分", (totalTime + penaltyTime - bonusTime).ToString(), "", ""));
-                    JObject o1 = new JObject();
-                    o1.Add("appid", PublicService.appid);
-                    o1.Add("userID", _userid);
-                    o1.Add("report_id", APIService.Instance.report_id);
-                    o1.Add("tei_id", PublicService.tei_id);
-                    o1.Add("item_id", _itemid);
-                    o1.Add("score", (totalTime + penaltyTime - bonusTime).ToString());
-                    o1.Add("time_spent", (totalTime + penaltyTime - bonusTime).ToString());
-                    o1.Add("iscrash", "0");
-                    o1.Add("remark", "完成");
-                    o1.Add("tmt_id", tmt_id);
-                    o1.Add(new JProperty("subscore", subscore));
-                    upload_Item = o1.ToString(Formatting.None);
+                    JObject upload = new JObject();
+                    upload.Add("appid", PublicService.appid);
+                    upload.Add("userID", _userid);
+                    upload.Add("report_id", APIService.Instance.report_id);
+                    upload.Add("tei_id", PublicService.tei_id);
+                    upload.Add("item_id", _itemid);
+                    upload.Add("score", (totalTime + penaltyTime - bonusTime).ToString());
+                    upload.Add("time_spent", (totalTime + penaltyTime - bonusTime).ToString());
+                    upload.Add("iscrash", "0");
+                    upload.Add("remark", "完成");
+                    upload.Add("tmt_id", tmt_id);
+                    upload.Add(new JProperty("subscore", subscore));
+                    upload_Item = upload.ToString(Formatting.None);
                     UpLoadScore();
                 }
             }
